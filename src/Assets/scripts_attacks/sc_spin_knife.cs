@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class sc_spin_knife : MonoBehaviour
+{
+	float rotation;
+	float d;
+	
+	CharVars master = glob.owner;
+	float face = 1;
+	float angle = glob.float1;//IMMIDIATE
+	float life = 40;
+	float s = 1;
+	
+	// Use this for initialization
+	void Start()
+	{
+		face = master.face;
+	}
+	
+	// Update is called once per FIXED frame
+	void FixedUpdate()
+	{
+		if(d >= 0.8f)
+		{
+			d = 0.8f;
+		}
+		else
+		{
+			d += 0.2f;
+		}
+		
+		transform.position = new Vector3(
+		master.transform.position.x + Mathf.Cos(rotation * 0.008f + angle) * 2 * d,
+		master.transform.position.y + Mathf.Sin(rotation * 0.008f + angle) * 0.5f * d,
+		master.transform.position.z + Mathf.Sin(rotation * 0.008f + angle) * 2 * d);
+		
+		rotation += glob.gamespeed * 22 * face;
+		
+		transform.eulerAngles = new Vector3(rotation * face, 90 * face, 0);
+		
+		life -= glob.gamespeed * master.MySpeed;
+		
+		if(life < 0)
+		{
+			s -= glob.gamespeed * 0.1f;
+			transform.localScale = new Vector3(s, s, s);
+			
+			if(s <= 0)
+			{
+				Destroy(gameObject);
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class HitBoxMarker : MonoBehaviour
+{
+    private void FixedUpdate()
+    {
+        Object.Destroy(gameObject);
+    }
+}
