@@ -143,7 +143,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			this.block_lock += glob.gamespeed;
 			if (this.block_lock > 120f)
 			{
-				glob.NeweGenericEffect(this.glob.FX_flash2, this.transform.position, 1f, -0.02f, 0.5f, 0.3f, 6f, 1, 5f);
+				glob.NeweGenericEffect(glob.FX_flash2, this.transform.position, 1f, -0.02f, 0.5f, 0.3f, 6f, 1, 5f);
 				glob.PlaySound("sfx/beam/beam4", this.transform.position);
 				VARS.graceperiod = 100f;
 				VARS.frame = 3918f;
@@ -416,7 +416,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		if (this.ANI >= 99 && this.ANI <= 103)
 		{
-			GameObject gameObject = this.MyMod.transform.Find(this.glob.bone_waist).gameObject;
+			GameObject gameObject = this.MyMod.transform.Find(glob.bone_waist).gameObject;
 			Vector3 position = gameObject.transform.position;
 			Vector3 vector = new Vector3(position.x, gameObject.transform.position.y, this.transform.position.z);
 			VARS.my_look_x = vector.x;
@@ -429,9 +429,9 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		if (glob.gamespeed > 0f && this.Character_ID == 0)
 		{
-			GameObject gameObject2 = this.MyMod.transform.Find(this.glob.bone_knifeR).gameObject;
+			GameObject gameObject2 = this.MyMod.transform.Find(glob.bone_knifeR).gameObject;
 			this.BladeTrail1.p1 = gameObject2.transform.position;
-			gameObject2 = this.MyMod.transform.Find(this.glob.bone_knifetipR).gameObject;
+			gameObject2 = this.MyMod.transform.Find(glob.bone_knifetipR).gameObject;
 			this.BladeTrail1.p2 = gameObject2.transform.position;
 			if (glob.InRange(VARS.frame, 9314, 9335) || glob.InRange(VARS.frame, 8604, 8626) || glob.InRange(VARS.frame, 7803, 7814) || glob.InRange(VARS.frame, 7505, 7516) || glob.InRange(VARS.frame, 7201, 7226) || glob.InRange(VARS.frame, 6814, 6832) || glob.InRange(VARS.frame, 6519, 6535) || glob.InRange(VARS.frame, 6307, 6319) || glob.InRange(VARS.frame, 6205, 6225) || glob.InRange(VARS.frame, 5913, 5929) || glob.InRange(VARS.frame, 5313, 5325) || glob.InRange(VARS.frame, 5714, 5726) || glob.InRange(VARS.frame, 5800, 5807))
 			{
@@ -441,9 +441,9 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			{
 				this.BladeTrail1.Activated();
 			}
-			gameObject2 = this.MyMod.transform.Find(this.glob.bone_knifeL).gameObject;
+			gameObject2 = this.MyMod.transform.Find(glob.bone_knifeL).gameObject;
 			this.BladeTrail2.p1 = gameObject2.transform.position;
-			gameObject2 = this.MyMod.transform.Find(this.glob.bone_knifetipL).gameObject;
+			gameObject2 = this.MyMod.transform.Find(glob.bone_knifetipL).gameObject;
 			this.BladeTrail2.p2 = gameObject2.transform.position;
 			if (glob.InRange(VARS.frame, 7514, 7524) || glob.InRange(VARS.frame, 6917, 6930) || glob.InRange(VARS.frame, 6108, 6121) || glob.InRange(VARS.frame, 5913, 5929) || glob.InRange(VARS.frame, 5313, 5325) || glob.InRange(VARS.frame, 5725, 5739))
 			{
@@ -473,7 +473,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		{
 			num = UnityEngine.Random.Range(-0.1f, 0.1f);
 		}
-		this.MyMod.gameObject.animation[this.glob.t].time = (VARS.frame - 1f) * this.glob.f;
+		this.MyMod.gameObject.animation[glob.t].time = (VARS.frame - 1f) * glob.f;
 		if (this.airborn == 1)
 		{
 			this.MyMod.transform.position = new Vector3(this.transform.position.x + num, this.transform.position.y + this.mymodY, this.transform.position.z);
@@ -629,7 +629,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		{
 			for (int i = 0; i < 360; i += 40)
 			{
-				global::glob.MakeDust(this.glob.FX_dust1, this.transform.position + new Vector3(0f, 0.07f - this.height / 2f, 0f), 1f, -0.05f, 1f, 0f, 999f, VARS.face, (float)i, 90f, UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(-5, 5), 0.1f);
+				global::glob.MakeDust(glob.FX_dust1, this.transform.position + new Vector3(0f, 0.07f - this.height / 2f, 0f), 1f, -0.05f, 1f, 0f, 999f, VARS.face, (float)i, 90f, UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(-5, 5), 0.1f);
 			}
 		}
 		this.landbump = 0f;

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+// Drives the game as the start does: builds a scene, feeds input, steps frames.
+static class GameRun
+{
+	public static void Load(int level, int spawns = 2, int seed = 1)
+	{
+		glob.PLAYERS = 0;
+		glob.gamespeed = glob.gamerunratio = glob.gamestoptimeratio = 1f;
+		glob.timehax_on = 0f;
+		glob.draw_hitboxes = false;
+		glob.character_1 = 1;
+		glob.character_2 = 0;
+		glob.bot_level_1 = glob.bot_level_2 = glob.bot_level_3 = 0;
+		glob.PTRAIL = "";
+		UnityEngine.Random.seed = seed;
+		Scenes.Spawns = spawns;
+		EngineHost.SceneBuilder = Scenes.Build;
+		EngineHost.Errors.Clear();
+		Input.SetFrame(new string[0], new Dictionary<string, float>());
+		EngineHost.Load(level);
+	}
+
+	public static void Run(int frames, params string[] held) { Run(frames, new Dictionary<string, float>(), held); }
+
+	public static void Run(int frames, Dictionary<string, float> axes, params string[] held)
+	{
+		for (int i = 0; i < frames; i++)
+		{
+			Input.SetFrame(held, axes);
+			EngineHost.Step();
+		}
+	}
+
+	public static CharVars Player(int slot)
+	{
+		foreach (GameObject p in GameObject.FindGameObjectsWithTag("PLAYERS"))
+			if (p.GetComponent<CharVars>().controlslot == slot - 1) return p.GetComponent<CharVars>();
+		return null;
+	}
+
+	public static int Count(string name)
+	{
+		int n = 0;
+		foreach (GameObject go in EngineHost.Live()) if (go.name == name) n++;
+		return n;
+	}
+}
