@@ -53,6 +53,16 @@ public static class Program
 			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  P{0} {1} x={2:F2} y={3:F2} frame={4:F0} damage={5:F1} stock={6}",
 				v.controlslot + 1, v.Character_ID == 0 ? "Sakuya" : "Reimu", p.transform.position.x, p.transform.position.y, v.frame, v.damage_total, v.stock));
 		}
+		if (EngineHost.LoadedLevel == 1)
+			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  cursors P1 {0} P2 {1}, picks character_1={2} character_2={3}, camera {4}",
+				GameObject.Find("p1_select").transform.position, GameObject.Find("p2_select").transform.position, glob.character_1, glob.character_2, GameObject.Find("Main Camera").transform.position));
+		if (EngineHost.LoadedLevel == 2)
+		{
+			AudioSource music = GameObject.Find("Main Camera").GetComponent<AudioSource>();
+			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  camera {0}, music {1} {2}, gamerunratio {3}, timehax_on {4:F0}",
+				GameObject.Find("Main Camera").transform.position, music.clip.name, music.isPlaying ? "playing" : "paused", glob.gamerunratio, glob.timehax_on));
+		}
+		Console.WriteLine("  shown: " + string.Join(", ", EngineHost.Live().Where(g => g.tag != "Untagged" && g.renderer != null && g.renderer.enabled).Select(g => g.tag).Distinct()));
 		IEnumerable<string> counts = EngineHost.Live().Where(g => g.transform.parent == null).GroupBy(g => g.name)
 			.OrderBy(g => g.Key).Select(g => g.Key + (g.Count() > 1 ? " x" + g.Count() : ""));
 		Console.WriteLine("  objects: " + string.Join(", ", counts));
