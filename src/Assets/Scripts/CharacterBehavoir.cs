@@ -298,6 +298,7 @@ public partial class CharacterBehavoir : MonoBehaviour
             bot_level = glob.bot_level_8;
         }
         StartCharacter(Character_ID);   // Use this for unique scripts 
+        SetUpBot();
 
         VARS.Character_ID = Character_ID;
     }
