@@ -769,7 +769,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 		if(VARS.jitter < 0)
 			flash = true;
 		
-		if(glob.gamespeed != 0)
+		if(glob.gamespeed != 0 && glob.PLAYERS > 0)	// PLAYERS is 0 once a level load back to select is asked for
 			glob.DrawDamage(Screen.width * (controller_number - 1)/ glob.PLAYERS, 11+controller_number, VARS.damage_total, VARS.stock, flash);
 	}
 	
