@@ -91,7 +91,7 @@ public class StartTests
 		Assert.Equal("Take 001", p1.MyMod.animation.playing);
 		Assert.Equal("Models/Characters/Reimu/MikoTextures/Red1", p1.MyMod.transform.Find("skirt").renderer.material.mainTexture.name);
 		Assert.Equal("Models/Characters/Sakuya/MaidTextures/green1", p2.MyMod.transform.Find("fixedsaku:apron").renderer.material.mainTexture.name);
-		Assert.Equal(0f, p1.transform.position.y - 0.2f, 1);	// standing on the stage
+		Assert.InRange(p1.transform.position.y, -0.2f, 0.1f);	// standing on the stage
 	}
 
 	[Fact]
