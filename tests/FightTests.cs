@@ -92,6 +92,30 @@ public class FightTests
 	}
 
 	[Fact]
+	public void WallJumpWavedashDuckAndLandingDust()
+	{
+		Battle();
+		Assert.True(GameRun.Count("FX_dust1") == 0);
+		P2.transform.position = new Vector3(12.45f, -2.5f, 0);	// falling beside the stage's wall
+		GameRun.Run(3, "Left2k");
+		GameRun.Run(1, "Left2k", "X2k");
+		GameRun.Run(3);
+		Assert.Equal(29, Ani(P2));	// wall jump, away from the wall and up
+		Assert.True(P2.transform.position.x > 12.5f);
+		GameRun.Run(1, "Y1k", "Right1k");
+		GameRun.Run(5);
+		Assert.Equal(27, Ani(P1));	// wavedash slide
+		Assert.True(P1.transform.position.x > -3.2f);
+		GameRun.Run(30);
+		GameRun.Run(10, "Down1k");
+		Assert.Equal(6, Ani(P1));	// ducking
+		GameRun.Run(20);
+		GameRun.Run(12, "X1k");
+		GameRun.Run(40);
+		Assert.True(GameRun.Count("FX_dust1") > 0);	// dust on landing
+	}
+
+	[Fact]
 	public void JabHitsKnocksBackAndStuns()
 	{
 		Close();
