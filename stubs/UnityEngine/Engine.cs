@@ -290,12 +290,26 @@ namespace UnityEngine
 		{
 			Type t;
 			if (types.TryGetValue(name, out t)) return t;
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-				if (!a.IsDynamic)
-					foreach (Type c in a.GetExportedTypes())
-						if (c.Name == name && typeof(Component).IsAssignableFrom(c)) t = c;
+			foreach (Assembly a in Scripts())
+				foreach (Type c in a.GetExportedTypes())
+					if (c.Name == name && typeof(Component).IsAssignableFrom(c)) t = c;
 			if (t == null) throw new ArgumentException("no component class named " + name);
 			return types[name] = t;
+		}
+
+		// the loaded assemblies and those they reference, where the scripts may be before anything has touched them
+		static IEnumerable<Assembly> Scripts()
+		{
+			HashSet<string> seen = new HashSet<string>();
+			Queue<Assembly> queue = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies());
+			while (queue.Count > 0)
+			{
+				Assembly a = queue.Dequeue();
+				if (a.IsDynamic || !seen.Add(a.GetName().Name) || a.GetName().Name.StartsWith("System")) continue;
+				yield return a;
+				foreach (AssemblyName r in a.GetReferencedAssemblies())
+					if (!seen.Contains(r.Name) && !r.Name.StartsWith("System") && !r.Name.StartsWith("Microsoft")) queue.Enqueue(Assembly.Load(r));
+			}
 		}
 
 		// puts an object and its children into the scene; their components start next frame
