@@ -182,6 +182,14 @@ public class FightTests
 		GameRun.Run(12, "L2k");
 		Assert.Equal(0f, P2.damage_total);
 		Assert.True(GameRun.Count("FX_block") > 0);
+		GameRun.Run(30);
+		GameRun.Run(1, "L2k");
+		GameRun.Run(1, "L2k", "Down2k");	// spot dodge
+		GameRun.Run(1, "A1k");
+		GameRun.Run(10);
+		Assert.Equal(46, Ani(P2));
+		Assert.Equal(0f, P2.damage_total);	// dodged
+		GameRun.Run(30);
 		for (int i = 0; i < 200 && P2.graceperiod <= 0; i++)
 		{
 			P2.frame = 4000;	// kept in block stun

@@ -142,6 +142,8 @@ public class SpecialsTests
 		Assert.Equal("Custom/gray_bump_spec", GameObject.Find("STAGE").renderer.material.shader.name);
 		Assert.Equal("Custom/gray_cut_trans", Reimu.MyMod.transform.Find("hair").renderer.material.shader.name);
 		Assert.Null(Sakuya.MyMod.transform.Find("fixedsaku:eyes").renderer.material.shader);
+		Color grey = GameObject.Find("Directional light").light.color;
+		Assert.Equal(grey.r, grey.b);
 		float frozen = Reimu.frame, moving = Sakuya.frame;
 		GameRun.Run(1, "B2k");	// she throws knives, which slow to a stop
 		GameRun.Run(30);
