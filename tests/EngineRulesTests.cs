@@ -18,8 +18,7 @@ public class EngineRulesTests
 	[Fact]
 	public void CharVarsCountsItsTimersDownEachFrame()
 	{
-		GameRun.Load(2);
-		GameRun.Run(40);
+		GameRun.Battle();
 		CharVars p = GameRun.Player(1);
 		p.graceperiod = 10;
 		p.is_struck = 2;
@@ -34,8 +33,7 @@ public class EngineRulesTests
 	[Fact]
 	public void EachCharacterStartsWithItsTablesAndPlacesItsHitboxes()
 	{
-		GameRun.Load(2);
-		GameRun.Run(40);
+		GameRun.Battle();
 		foreach (CharVars p in new[] { GameRun.Player(1), GameRun.Player(2) })
 		{
 			CharacterBehavoir c = p.GetComponent<CharacterBehavoir>();

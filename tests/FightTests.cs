@@ -10,16 +10,10 @@ public class FightTests
 	static CharVars P2 { get { return GameRun.Player(2); } }
 	static int Ani(CharVars p) { return glob.SetAni(p.frame); }
 
-	static void Battle()
-	{
-		GameRun.Load(2);
-		GameRun.Run(40);
-	}
-
 	// P1 (Reimu) next to P2 (Sakuya), facing her
 	static void Close(float gap = 0.9f)
 	{
-		Battle();
+		GameRun.Battle();
 		P1.transform.position = new Vector3(4 - gap, 0.2f, 0);
 		GameRun.Run(5);
 	}
@@ -27,7 +21,7 @@ public class FightTests
 	[Fact]
 	public void WalkRunJumpDoubleJumpPlatformAndDropThrough()
 	{
-		Battle();
+		GameRun.Battle();
 		GameRun.Run(20, new Dictionary<string, float> { { "AnalogStickSide1", 0.35f } });
 		Assert.InRange(Ani(P1), 13, 14);	// walking with the stick half over
 		Assert.True(P1.transform.position.x > -3.5f);
@@ -54,7 +48,7 @@ public class FightTests
 	[Fact]
 	public void LedgeGrabAndGetUp()
 	{
-		Battle();
+		GameRun.Battle();
 		P2.transform.position = new Vector3(12.6f, 0.3f, 0);	// just off the right edge, facing it
 		GameRun.Run(20);
 		Assert.InRange(Ani(P2), 33, 34);
@@ -69,7 +63,7 @@ public class FightTests
 	[Fact]
 	public void RollsSpotDodgeAirDodgeAndFastFall()
 	{
-		Battle();
+		GameRun.Battle();
 		GameRun.Run(1, "L1k");
 		GameRun.Run(1, "L1k", "Right1k");
 		Assert.Equal(45, Ani(P1));	// forward roll
@@ -94,7 +88,7 @@ public class FightTests
 	[Fact]
 	public void WallJumpWavedashDuckAndLandingDust()
 	{
-		Battle();
+		GameRun.Battle();
 		Assert.True(GameRun.Count("FX_dust1") == 0);
 		P2.transform.position = new Vector3(12.45f, -2.5f, 0);	// falling beside the stage's wall
 		GameRun.Run(3, "Left2k");
@@ -228,7 +222,7 @@ public class FightTests
 	[Fact]
 	public void BlastKoCostsAStockAndRevivesWithGrace()
 	{
-		Battle();
+		GameRun.Battle();
 		P2.transform.position = new Vector3(35, 5, 0);
 		GameRun.Run(1);
 		Assert.Equal(2, P2.stock);
@@ -245,7 +239,7 @@ public class FightTests
 	[Fact]
 	public void StarKoAboveTheTopAndTheLastStockReturnsToSelect()
 	{
-		Battle();
+		GameRun.Battle();
 		P2.frame = 8000;
 		P2.transform.position = new Vector3(0, 25, 0);
 		GameRun.Run(2);
@@ -264,7 +258,7 @@ public class FightTests
 	[Fact]
 	public void EffectsFadeAndRemoveThemselvesAndSoundsLiveForTheirClip()
 	{
-		Battle();
+		GameRun.Battle();
 		Vector3 at = new Vector3(0, 3, 0);
 		glob.NeweGenericEffect(glob.FX_flash1, at, 1, -0.1f, 0.5f, 0.1f, 999, 1, 5);
 		glob.MakeDust(glob.FX_dust1, at, 1, -0.05f, 1, 0, 999, 1, 0, 90, 0, 5, 0.1f);
@@ -287,7 +281,7 @@ public class FightTests
 	[Fact]
 	public void BladeTrailsFollowSakuyasKnives()
 	{
-		Battle();
+		GameRun.Battle();
 		GameRun.Run(1, "A2k", "Left2k");	// Sakuya's forward smash
 		for (int i = 0; i < 60 && GameObject.Find("ob_trail") == null; i++) GameRun.Run(1);
 		GameObject trail = GameObject.Find("ob_trail");
@@ -303,7 +297,7 @@ public class FightTests
 	[Fact]
 	public void HitboxDrawingPutsABallAtEachHitboxForOneFrame()
 	{
-		Battle();
+		GameRun.Battle();
 		glob.draw_hitboxes = true;
 		GameRun.Run(1);
 		GameObject[] balls = EngineHost.Live().Where(g => g.name == "ob_test_ball").ToArray();

@@ -24,6 +24,13 @@ static class GameRun
 		EngineHost.Load(level);
 	}
 
+	// a battle with both players landed on the stage
+	public static void Battle()
+	{
+		Load(2);
+		Run(40);
+	}
+
 	public static void Run(int frames, params string[] held) { Run(frames, new Dictionary<string, float>(), held); }
 
 	public static void Run(int frames, Dictionary<string, float> axes, params string[] held)

@@ -8,49 +8,41 @@ public class SpecialsTests
 	static CharVars Reimu { get { return GameRun.Player(1); } }
 	static CharVars Sakuya { get { return GameRun.Player(2); } }
 
-	static void Battle()
-	{
-		GameRun.Load(2);
-		GameRun.Run(40);
-	}
-
-	static int Shots(string model) { return GameRun.Count(model); }
-
 	[Fact]
 	public void SakuyasKnivesFlyTrailAndHit()
 	{
-		Battle();
+		GameRun.Battle();
 		GameRun.Run(1, "B2k");	// neutral B: a fan of knives at Reimu
 		GameRun.Run(20);
-		Assert.True(Shots("knifem3") > 0);
+		Assert.True(GameRun.Count("knifem3") > 0);
 		GameObject knife = GameObject.Find("ob_knife2");
 		float x = knife.transform.position.x;
 		GameRun.Run(2);
 		Assert.True(knife.transform.position.x < x);	// flying left, the way she faces
 		GameRun.Run(60);
 		Assert.True(Reimu.damage_total > 0);
-		Assert.Equal(0, Shots("ob_knife2") + Shots("knifem3"));	// hit or expired, models gone with them
+		Assert.Equal(0, GameRun.Count("ob_knife2") + GameRun.Count("knifem3"));	// hit or expired, models gone with them
 		GameRun.Run(1, "B2k", "Left2k");	// side B: trailing knives
 		GameRun.Run(22);
-		Assert.Equal(8, Shots("knifem4"));
-		Assert.True(Shots("Ptrail1") >= 8);
+		Assert.Equal(8, GameRun.Count("knifem4"));
+		Assert.True(GameRun.Count("Ptrail1") >= 8);
 		GameRun.Run(80);
 		GameRun.Run(1, "B2k", "Up2k");	// up B: spinning knives around her
 		GameRun.Run(15);
-		Assert.Equal(6, Shots("ob_knife1"));
+		Assert.Equal(6, GameRun.Count("ob_knife1"));
 		Assert.True(Sakuya.transform.position.y > 1);
 		GameRun.Run(100);
-		Assert.Equal(0, Shots("ob_knife1"));
+		Assert.Equal(0, GameRun.Count("ob_knife1"));
 		GameRun.Run(1, "B2k", "Down2k");	// down B: bouncing knives
 		GameRun.Run(20);
-		Assert.True(Shots("knife2") >= 3);
+		Assert.True(GameRun.Count("knife2") >= 3);
 		Assert.Empty(EngineHost.Errors);
 	}
 
 	// a fresh battle, Reimu in the air if asked, then B with a direction
 	static void ReimuB(bool air, string direction, int frames)
 	{
-		Battle();
+		GameRun.Battle();
 		if (air)
 		{
 			GameRun.Run(12, "X1k");
@@ -64,17 +56,17 @@ public class SpecialsTests
 	public void ReimusOfudaNeedlesAmuletsKickAndDownB()
 	{
 		ReimuB(false, "", 25);	// neutral B: homing ofuda with shadows
-		Assert.True(Shots("of1") > 0);
+		Assert.True(GameRun.Count("of1") > 0);
 		Assert.True(GameRun.Count("FX_ofuda_shadow") > 0);
 		GameRun.Run(60);
 		Assert.True(Sakuya.damage_total > 0);
 		ReimuB(false, "Right1k", 24);	// side B: three trailing ofuda
-		Assert.Equal(3, Shots("of2"));
-		Assert.True(Shots("Ptrail1") >= 3);
+		Assert.Equal(3, GameRun.Count("of2"));
+		Assert.True(GameRun.Count("Ptrail1") >= 3);
 		ReimuB(true, "", 25);	// neutral B in the air: needles
-		Assert.True(Shots("needle") > 0);
+		Assert.True(GameRun.Count("needle") > 0);
 		ReimuB(true, "Right1k", 25);	// side B in the air: an amulet
-		Assert.Equal(1, Shots("amulet"));
+		Assert.Equal(1, GameRun.Count("amulet"));
 		ReimuB(false, "Up1k", 6);	// up B: the kick wheel
 		Assert.Equal(1, GameRun.Count("kick_wheel"));
 		Assert.True(GameObject.Find("kick_wheel").animation["Take 001"].time > 0);
@@ -82,14 +74,14 @@ public class SpecialsTests
 		Assert.Equal(0, GameRun.Count("kick_wheel"));
 		ReimuB(false, "Down1k", 40);	// down B
 		Assert.Equal(1, GameRun.Count("ReimuDownB"));
-		Assert.True(Shots("of4") > 0);
+		Assert.True(GameRun.Count("of4") > 0);
 		Assert.Empty(EngineHost.Errors);
 	}
 
 	[Fact]
 	public void ReimusOrbsAndRing()
 	{
-		Battle();
+		GameRun.Battle();
 		Reimu.transform.position = new Vector3(3.1f, 0f, 0);
 		GameRun.Run(5);
 		GameRun.Run(1, "Z1k");
@@ -110,7 +102,7 @@ public class SpecialsTests
 	[Fact]
 	public void BulletsClashAndTakeTheirDamageFromTheOwnersAttack()
 	{
-		Battle();
+		GameRun.Battle();
 		Reimu.attack_strength = 3;
 		Reimu.attack_priority = Sakuya.attack_priority = 1;
 		glob.NewBullet(-1, 4, 0.2f, 0, 1, "Models/bullets/knife2", Reimu, 100, 0, 0, 0.5f, 0, 0);
@@ -130,7 +122,7 @@ public class SpecialsTests
 	[Fact]
 	public void SakuyasTimeStopFreezesTheOthersThenAllResumes()
 	{
-		Battle();
+		GameRun.Battle();
 		GameRun.Run(5, "L2k");
 		GameRun.Run(1, "L2k", "B2k");
 		GameRun.Run(90);
@@ -165,7 +157,7 @@ public class SpecialsTests
 	[Fact]
 	public void ReimusFinalSmashOrbitsThenFiresOnceItsSealsAreFull()
 	{
-		Battle();
+		GameRun.Battle();
 		GameRun.Run(5, "L1k");
 		GameRun.Run(1, "L1k", "B1k");
 		Assert.False(Reimu.has_final_smash);

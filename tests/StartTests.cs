@@ -80,8 +80,7 @@ public class StartTests
 	[Fact]
 	public void EachSpawnMakesAPlayerWithItsSlotCharacterAndColours()
 	{
-		GameRun.Load(2);
-		GameRun.Run(40);
+		GameRun.Battle();
 		CharVars p1 = GameRun.Player(1), p2 = GameRun.Player(2);
 		Assert.Equal(1, p1.Character_ID);
 		Assert.Equal(0, p2.Character_ID);

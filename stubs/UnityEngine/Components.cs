@@ -112,9 +112,6 @@ namespace UnityEngine
 	[Flags]
 	public enum RigidbodyConstraints
 	{
-		None = 0,
-		FreezePositionX = 2,
-		FreezePositionY = 4,
 		FreezePositionZ = 8,
 		FreezeRotationX = 16,
 		FreezeRotationY = 32,
@@ -129,9 +126,7 @@ namespace UnityEngine
 		internal override void CopyFrom(Component original) { }
 	}
 
-	public class Collider : Component { }
-
-	public class BoxCollider : Collider
+	public class BoxCollider : Component
 	{
 		public Vector3 center;
 		public Vector3 size = Vector3.one;

@@ -71,8 +71,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public float distance;
-		public Vector3 point;
-		public Collider collider;
 	}
 
 	public static class Physics
@@ -108,8 +106,6 @@ namespace UnityEngine
 				best = near;
 				found = true;
 				hitInfo.distance = near;
-				hitInfo.point = origin + d * near;
-				hitInfo.collider = box;
 			}
 			return found;
 		}

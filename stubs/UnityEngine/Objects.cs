@@ -41,7 +41,6 @@ namespace UnityEngine
 			transform = new Transform();
 			transform.gameObject = this;
 		}
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject gameObject { get { return this; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
