@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 // The three scenes that the game loads by number, built in code with the objects and tags that its scripts look for.

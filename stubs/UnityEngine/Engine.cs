@@ -128,7 +128,8 @@ namespace UnityEngine
 		// moves each body by its velocity, then pushes it out of the static boxes that its own box overlaps
 		internal static void Step()
 		{
-			foreach (GameObject go in EngineHost.Live())
+			GameObject[] all = EngineHost.Live();
+			foreach (GameObject go in all)
 			{
 				Rigidbody body = go.GetComponent<Rigidbody>();
 				if (body == null) continue;
@@ -138,7 +139,7 @@ namespace UnityEngine
 				go.transform.position += v;
 				BoxCollider own = go.GetComponent<BoxCollider>();
 				if (own == null) continue;
-				foreach (GameObject other in EngineHost.Live())
+				foreach (GameObject other in all)
 				{
 					BoxCollider box = other.GetComponent<BoxCollider>();
 					if (other == go || box == null || other.GetComponent<Rigidbody>() != null || Ignored(go.layer, other.layer)) continue;
@@ -280,7 +281,7 @@ namespace UnityEngine
 		public static Action<int> SceneBuilder;
 		public static readonly List<string> Errors = new List<string>();
 
-		public static IEnumerable<GameObject> Live() { return live.ToArray(); }
+		public static GameObject[] Live() { return live.ToArray(); }
 
 		internal static Type FindType(string name)
 		{
