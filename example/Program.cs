@@ -53,7 +53,7 @@ public static class Program
 			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  P{0} {1} x={2:F2} y={3:F2} frame={4:F0} damage={5:F1} stock={6}",
 				v.controlslot + 1, v.Character_ID == 0 ? "Sakuya" : "Reimu", p.transform.position.x, p.transform.position.y, v.frame, v.damage_total, v.stock));
 		}
-		if (EngineHost.LoadedLevel == 1)
+		if (EngineHost.LoadedLevel == 1 && GameObject.Find("p1_select") != null)
 			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  cursors P1 {0} P2 {1}, picks character_1={2} character_2={3}, camera {4}",
 				GameObject.Find("p1_select").transform.position, GameObject.Find("p2_select").transform.position, glob.character_1, glob.character_2, GameObject.Find("Main Camera").transform.position));
 		if (EngineHost.LoadedLevel == 2)
