@@ -24,4 +24,27 @@ public class BotTests
 		Assert.True(GameRun.Player(1).damage_total + GameRun.Player(2).damage_total + GameRun.Player(3).damage_total > 0);
 		Assert.Empty(EngineHost.Errors);
 	}
+
+	[Fact]
+	public void TheBotKeepsItsMindForAWhileAndNeverHoldsBothWays()
+	{
+		GameRun.Load(2, seed: 3);
+		glob.bot_level_2 = 1;
+		GameRun.Run(40);
+		CharVars bot = GameRun.Player(2), target = GameRun.Player(1);
+		CharacterBehavoir brain = bot.GetComponent<CharacterBehavoir>();
+		int changes = 0;
+		bool chasing = false;
+		for (int i = 0; i < 400; i++)
+		{
+			float x = bot.transform.position.x;	// the target stays 4 away, on the side of the stage's middle
+			target.transform.position = new Vector3(x + (x > 0 ? -4 : 4), bot.transform.position.y, 0);
+			GameRun.Run(1);
+			Assert.False(brain.Chol[18] == 1 && brain.Chol[19] == 1);	// left and right at once: it would stand still
+			bool now = brain.Chol[18] == 1 || brain.Chol[19] == 1;
+			if (now != chasing) changes++;
+			chasing = now;
+		}
+		Assert.InRange(changes, 2, 60);	// chasing or waiting holds between its rethinks, not a coin toss a frame
+	}
 }

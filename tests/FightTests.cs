@@ -83,6 +83,19 @@ public class FightTests
 		GameRun.Run(1, "Down1k");
 		GameRun.Run(3);
 		Assert.True(before - P1.transform.position.y > 0.6f);	// fast fall
+		Assert.True(WakeUpRoll("Left2k") > WakeUpRoll("Right2k") + 1);	// Sakuya's forward get-up roll is her faster one
+	}
+
+	// Sakuya lying on the stage rolls up with a direction; how far she goes
+	static float WakeUpRoll(string direction)
+	{
+		GameRun.Battle();
+		P2.frame = 8400;
+		GameRun.Run(2);
+		float x = P2.transform.position.x;
+		GameRun.Run(1, direction);
+		GameRun.Run(60);
+		return Mathf.Abs(P2.transform.position.x - x);
 	}
 
 	[Fact]

@@ -75,7 +75,24 @@ public class SpecialsTests
 		ReimuB(false, "Down1k", 40);	// down B
 		Assert.Equal(1, GameRun.Count("ReimuDownB"));
 		Assert.True(GameRun.Count("of4") > 0);
+		GameRun.Battle();	// down B beside Sakuya
+		Sakuya.transform.position = new Vector3(Reimu.transform.position.x + 0.5f, 0.2f, 0);
+		GameRun.Run(2);
+		GameRun.Run(1, "B1k", "Down1k");
+		RunWithStrayFace(40);
+		Assert.True(Sakuya.damage_total > 0);
+		Assert.Equal(Reimu.face, Sakuya.face);	// launched by Reimu's facing
 		Assert.Empty(EngineHost.Errors);
+	}
+
+	// frames in which other hand-offs (dust, bullets) leave glob.B_face facing left
+	static void RunWithStrayFace(int frames)
+	{
+		for (int i = 0; i < frames; i++)
+		{
+			glob.B_face = -1;
+			GameRun.Run(1);
+		}
 	}
 
 	[Fact]
@@ -87,11 +104,12 @@ public class SpecialsTests
 		GameRun.Run(1, "Z1k");
 		GameRun.Run(14);
 		GameRun.Run(1, "Up1k");	// up throw: the ring
-		GameRun.Run(30);
+		RunWithStrayFace(30);
 		Assert.Equal(1, GameRun.Count("RINGY"));
 		Assert.True(GameRun.Count("box_ring") > 0);
-		GameRun.Run(60);
+		RunWithStrayFace(60);
 		Assert.Equal(0, GameRun.Count("RINGY") + GameRun.Count("box_ring"));
+		Assert.Equal(Reimu.face, Sakuya.face);	// its ofuda launched her by Reimu's facing
 		GameRun.Run(40);
 		GameRun.Run(1, "A1k", "Down1k");	// down smash held to its full charge: the orbs
 		GameRun.Run(90, "A1k");

@@ -25,7 +25,7 @@ public class sc_ReimuDownB : MonoBehaviour {
 			time = 0;
 			
 			for(int i=0; i<4; i++) {
-				glob.NewBullet(transform.position.x + Mathf.Sin(R*0.1f + QMath.pi2/4*i),transform.position.y,0.3f,90,glob.B_face,"Models/bullets/of4",master,7,12,2,1,3,0);
+				glob.NewBullet(transform.position.x + Mathf.Sin(R*0.1f + QMath.pi2/4*i),transform.position.y,0.3f,90,face,"Models/bullets/of4",master,7,12,2,1,3,0);
 				
 				glob.FXlife = Mathf.Sin(R*0.1f + QMath.pi2/4*i);
 			}

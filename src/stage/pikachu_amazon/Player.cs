@@ -316,7 +316,7 @@ public partial class CharacterBehavoir : MonoBehaviour
                     bot_mind_time += glob.gamespeed;
                     if (bot_mind_time > bot_mind_time_max)
                     {
-                        bot_mind_time = -Random.Range(-60, -150);
+                        bot_mind_time = Random.Range(-60, -150);
                         rand = Random.Range(0, 100);
                         if (rand > 50)
                         {
@@ -328,6 +328,8 @@ public partial class CharacterBehavoir : MonoBehaviour
                         }
                     }
 
+                    Chol[18] = 0;
+                    Chol[19] = 0;
                     if (bot_mindset == 1 && Mathf.Abs(nextTarget.x - transform.position.x) > 1)
                     {
                         if (nextTarget.x < transform.position.x)

@@ -906,13 +906,13 @@ public partial class CharacterBehavoir : MonoBehaviour
         if (stickHol[4] == 1)
         {
             VARS.frame = 8700;
-            xspeed = btech_speed * VARS.face * 0.9f;
+            xspeed = ftech_speed * VARS.face * 0.9f;
             return;
         }
         if (stickHol[3] == 1)
         {
             VARS.frame = 8800;
-            xspeed = ftech_speed * -VARS.face * 0.9f;
+            xspeed = btech_speed * -VARS.face * 0.9f;
             return;
         }
     }
