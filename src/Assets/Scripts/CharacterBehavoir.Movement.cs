@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public partial class CharacterBehavoir :  MonoBehaviour
@@ -7,12 +6,12 @@ public partial class CharacterBehavoir :  MonoBehaviour
 	{
 		if (character == 0)
 		{
-			bool flag = w != VARS;
+			bool other = w != VARS;
 			if (VARS.frame == 12200f)
 			{
 				this.xspeed = 0f;
 				this.yspeed = 0f;
-				if (flag)
+				if (other)
 				{
 					w.in_enemy_arms = false;
 				}
@@ -81,7 +80,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		if (100 * glob.SetAni(VARS.frame) == VARS.frame)
 		{
 			VARS.face *= this.ani_turningproperties[glob.SetAni(VARS.frame)];
-			VARS.painset = UnityEngine.Random.Range(0f, 10f);
+			VARS.painset = Random.Range(0f, 10f);
 			this.air_attack_jump_cancle = false;
 			this.nair_cancle = false;
 		}
@@ -102,7 +101,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		if (VARS.frame == 2900f)
 		{
-			global::glob.PlaySound("SFX/dash/wallkick", this.transform.position);
+			glob.PlaySound("SFX/dash/wallkick", this.transform.position);
 			this.xspeed = -Mathf.Sign(this.wallface) * this.walljump_run;
 			this.yspeed = this.walljump_raise * this.walljump_energy;
 			VARS.face = Mathf.Sign(this.xspeed);
@@ -124,7 +123,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			glob.PlaySound("SFX/wiff1", this.transform.position);
 			this.yspeed = this.doublejumppow;
 			this.jump_buffer_input = false;
-			UnityEngine.Object.Instantiate(glob.OBAIRJUMP, new Vector3(this.transform.position.x, this.transform.position.y - this.height * 0.5f, this.transform.position.z), this.transform.rotation);
+			Object.Instantiate(glob.OBAIRJUMP, new Vector3(this.transform.position.x, this.transform.position.y - this.height * 0.5f, this.transform.position.z), this.transform.rotation);
 		}
 	}
 
@@ -212,35 +211,35 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			this.KeyControl();
 		}
 		this.StickControl();
-		this.ANI = global::glob.SetAni(VARS.frame);
-		this.animation_condition = global::glob.AnimationCondition(this.ANI, this.stickHolANY[1], this.stickHolANY[2], this.stickHolANY[3], this.stickHolANY[4]);
-		float num = 1f;
+		this.ANI = glob.SetAni(VARS.frame);
+		this.animation_condition = glob.AnimationCondition(this.ANI, this.stickHolANY[1], this.stickHolANY[2], this.stickHolANY[3], this.stickHolANY[4]);
+		float speed_multiplyer = 1f;
 		if (this.short_hopping && (this.ANI == 8 || this.ANI == 9))
 		{
-			num = this.hopanispeed;
+			speed_multiplyer = this.hopanispeed;
 		}
-		num *= this.MySpeed;
+		speed_multiplyer *= this.MySpeed;
 		if (glob.gamespeed > 0f)
 		{
-			this.MidFrameExceptions(num, this.Character_ID);
+			this.MidFrameExceptions(speed_multiplyer, this.Character_ID);
 		}
 		if (this.ANI == 79 || this.ANI == 80)
 		{
-			num = 0f;
+			speed_multiplyer = 0f;
 			VARS.frame = AllCameras.PainFrame(VARS.AirBorn, VARS.frame, VARS.jitter, VARS.stopstun, VARS.damage_frame_speed * glob.gamespeed * this.MySpeed, this.airborn);
 		}
 		else if (!glob.about(VARS.frame, this.air_block_frame, this.air_block_frame + 2) || (glob.about(VARS.frame, this.air_block_frame, this.air_block_frame + 2) && this.Chol[6] == 0f))
 		{
-			VARS.frame = glob.FrameAnimate(VARS.frame, this.ani_speed[this.ANI] * num, this.ani_end[this.ANI], this.ani_endgo[this.ANI], this.animation_condition);
+			VARS.frame = glob.FrameAnimate(VARS.frame, this.ani_speed[this.ANI] * speed_multiplyer, this.ani_end[this.ANI], this.ani_endgo[this.ANI], this.animation_condition);
 		}
-		bool flag = false;
+		bool free = false;
 		if (VARS.frame > this.ani_freedomframe[glob.SetAni(VARS.frame)])
 		{
-			flag = true;
+			free = true;
 		}
 		else if (this.ANI == 81 && VARS.stopstun > 0f)
 		{
-			flag = true;
+			free = true;
 		}
 		if (VARS.pummel_block > 20f || this.ANI == 126)
 		{
@@ -249,9 +248,9 @@ public partial class CharacterBehavoir :  MonoBehaviour
 				VARS.pummel_block = 0f;
 			}
 		}
-		flag = this.COMMAND_FinalSmash(flag);
+		free = this.COMMAND_FinalSmash(free);
 		this.COMMAND_SMASH_TEST();
-		if (this.ani_options[global::glob.SetAni(VARS.frame)] != 0 || flag)
+		if (this.ani_options[glob.SetAni(VARS.frame)] != 0 || free)
 		{
 			if (VARS.stock > 0)
 			{
@@ -263,45 +262,45 @@ public partial class CharacterBehavoir :  MonoBehaviour
 				{
 					VARS.jumpgrab -= glob.gamespeed;
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || (flag && this.airborn == 0))
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 1 || (free && this.airborn == 0))
 				{
 					this.COMMAND_Taunt();
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 14)
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 14)
 				{
 					this.COMMAND_throw();
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || flag)
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 1 || free)
 				{
 					this.COMMAND_Walk();
 				}
-				if (this.air_attack_jump_cancle || this.ani_options[global::glob.SetAni(VARS.frame)] == 7 || this.ani_options[global::glob.SetAni(VARS.frame)] == 8 || this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || this.ani_options[global::glob.SetAni(VARS.frame)] == 2 || flag)
+				if (this.air_attack_jump_cancle || this.ani_options[glob.SetAni(VARS.frame)] == 7 || this.ani_options[glob.SetAni(VARS.frame)] == 8 || this.ani_options[glob.SetAni(VARS.frame)] == 1 || this.ani_options[glob.SetAni(VARS.frame)] == 2 || free)
 				{
 					this.COMMAND_Jump();
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 10 || this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || this.ani_options[global::glob.SetAni(VARS.frame)] == 2 || flag)
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 10 || this.ani_options[glob.SetAni(VARS.frame)] == 1 || this.ani_options[glob.SetAni(VARS.frame)] == 2 || free)
 				{
 					this.COMMAND_Fly();
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || flag)
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 1 || free)
 				{
 					this.COMMAND_Duck();
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || this.ani_options[global::glob.SetAni(VARS.frame)] == 7 || flag)
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 1 || this.ani_options[glob.SetAni(VARS.frame)] == 7 || free)
 				{
-					flag = this.COMMAND_Block(flag);
+					free = this.COMMAND_Block(free);
 				}
-				if ((this.ani_options[global::glob.SetAni(VARS.frame)] == 7 || this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || flag) && VARS.antitimehax <= 0f)
+				if ((this.ani_options[glob.SetAni(VARS.frame)] == 7 || this.ani_options[glob.SetAni(VARS.frame)] == 1 || free) && VARS.antitimehax <= 0f)
 				{
-					flag = this.COMMAND_Grab(flag);
+					free = this.COMMAND_Grab(free);
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 6)
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 6)
 				{
 					this.COMMAND_LEDGE();
 				}
 				if (VARS.antitimehax <= 0f)
 				{
-					if (this.nair_cancle || this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || flag)
+					if (this.nair_cancle || this.ani_options[glob.SetAni(VARS.frame)] == 1 || free)
 					{
 						if (this.airborn == 1)
 						{
@@ -311,33 +310,33 @@ public partial class CharacterBehavoir :  MonoBehaviour
 							}
 						}
 					}
-					if ((this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || this.ani_options[global::glob.SetAni(VARS.frame)] == 7 || flag) && this.airborn == 0)
+					if ((this.ani_options[glob.SetAni(VARS.frame)] == 1 || this.ani_options[glob.SetAni(VARS.frame)] == 7 || free) && this.airborn == 0)
 					{
-						flag = this.COMMAND_Smash(flag);
+						free = this.COMMAND_Smash(free);
 					}
 					if (this.Chol[6] == 0f)
 					{
-						if (this.ani_options[global::glob.SetAni(VARS.frame)] == 8 || this.ani_options[global::glob.SetAni(VARS.frame)] == 4 || ((this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || flag) && this.airborn == 0))
+						if (this.ani_options[glob.SetAni(VARS.frame)] == 8 || this.ani_options[glob.SetAni(VARS.frame)] == 4 || ((this.ani_options[glob.SetAni(VARS.frame)] == 1 || free) && this.airborn == 0))
 						{
-							flag = this.COMMAND_Tilt(flag);
+							free = this.COMMAND_Tilt(free);
 						}
-						if ((this.ani_options[global::glob.SetAni(VARS.frame)] == 8 || this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || flag) && this.airborn == 0)
+						if ((this.ani_options[glob.SetAni(VARS.frame)] == 8 || this.ani_options[glob.SetAni(VARS.frame)] == 1 || free) && this.airborn == 0)
 						{
-							flag = this.COMMAND_Jab(flag);
+							free = this.COMMAND_Jab(free);
 						}
 					}
 				}
-				if (this.ani_options[global::glob.SetAni(VARS.frame)] == 1 || flag)
+				if (this.ani_options[glob.SetAni(VARS.frame)] == 1 || free)
 				{
-					flag = this.COMMAND_Special(flag);
+					free = this.COMMAND_Special(free);
 				}
-				if (VARS.antitimehax <= 0f && this.ani_options[global::glob.SetAni(VARS.frame)] == 13)
+				if (VARS.antitimehax <= 0f && this.ani_options[glob.SetAni(VARS.frame)] == 13)
 				{
 					this.COMMAND_WakeUp();
 				}
 			}
 		}
-		if (!flag)
+		if (!free)
 		{
 			if (this.stickSmash[4] == 1)
 			{
@@ -347,7 +346,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			{
 				this.runbuffer = false;
 			}
-			if (this.Chol[3] == 1f && global::glob.SetAni(VARS.frame) != 7)
+			if (this.Chol[3] == 1f && glob.SetAni(VARS.frame) != 7)
 			{
 				this.jumpbuffer = true;
 			}
@@ -391,13 +390,13 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		{
 			VARS.CROUCH_CANCLE = false;
 		}
-		if (VARS.floattimer <= 0f && this.ani_options[global::glob.SetAni(VARS.frame)] != 0)
+		if (VARS.floattimer <= 0f && this.ani_options[glob.SetAni(VARS.frame)] != 0)
 		{
 			this.COMMAND_Fall();
 		}
 		if (this.ANI == 71 || this.ANI == 74 || this.ANI == 77)
 		{
-			flag = this.COMMAND_SmashRelease(flag);
+			free = this.COMMAND_SmashRelease(free);
 		}
 		this.COMMAND_Tech();
 		this.COMMAND_Bcancle();
@@ -416,11 +415,9 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		if (this.ANI >= 99 && this.ANI <= 103)
 		{
-			GameObject gameObject = this.MyMod.transform.Find(glob.bone_waist).gameObject;
-			Vector3 position = gameObject.transform.position;
-			Vector3 vector = new Vector3(position.x, gameObject.transform.position.y, this.transform.position.z);
-			VARS.my_look_x = vector.x;
-			VARS.my_look_y = vector.y;
+			Vector3 position = this.MyMod.transform.Find(glob.bone_waist).position;
+			VARS.my_look_x = position.x;
+			VARS.my_look_y = position.y;
 		}
 		else
 		{
@@ -429,10 +426,10 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		if (glob.gamespeed > 0f && this.Character_ID == 0)
 		{
-			GameObject gameObject2 = this.MyMod.transform.Find(glob.bone_knifeR).gameObject;
-			this.BladeTrail1.p1 = gameObject2.transform.position;
-			gameObject2 = this.MyMod.transform.Find(glob.bone_knifetipR).gameObject;
-			this.BladeTrail1.p2 = gameObject2.transform.position;
+			Transform bone = this.MyMod.transform.Find(glob.bone_knifeR);
+			this.BladeTrail1.p1 = bone.position;
+			bone = this.MyMod.transform.Find(glob.bone_knifetipR);
+			this.BladeTrail1.p2 = bone.position;
 			if (glob.InRange(VARS.frame, 9314, 9335) || glob.InRange(VARS.frame, 8604, 8626) || glob.InRange(VARS.frame, 7803, 7814) || glob.InRange(VARS.frame, 7505, 7516) || glob.InRange(VARS.frame, 7201, 7226) || glob.InRange(VARS.frame, 6814, 6832) || glob.InRange(VARS.frame, 6519, 6535) || glob.InRange(VARS.frame, 6307, 6319) || glob.InRange(VARS.frame, 6205, 6225) || glob.InRange(VARS.frame, 5913, 5929) || glob.InRange(VARS.frame, 5313, 5325) || glob.InRange(VARS.frame, 5714, 5726) || glob.InRange(VARS.frame, 5800, 5807))
 			{
 				this.BladeTrail1.Activated();
@@ -441,10 +438,10 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			{
 				this.BladeTrail1.Activated();
 			}
-			gameObject2 = this.MyMod.transform.Find(glob.bone_knifeL).gameObject;
-			this.BladeTrail2.p1 = gameObject2.transform.position;
-			gameObject2 = this.MyMod.transform.Find(glob.bone_knifetipL).gameObject;
-			this.BladeTrail2.p2 = gameObject2.transform.position;
+			bone = this.MyMod.transform.Find(glob.bone_knifeL);
+			this.BladeTrail2.p1 = bone.position;
+			bone = this.MyMod.transform.Find(glob.bone_knifetipL);
+			this.BladeTrail2.p2 = bone.position;
 			if (glob.InRange(VARS.frame, 7514, 7524) || glob.InRange(VARS.frame, 6917, 6930) || glob.InRange(VARS.frame, 6108, 6121) || glob.InRange(VARS.frame, 5913, 5929) || glob.InRange(VARS.frame, 5313, 5325) || glob.InRange(VARS.frame, 5725, 5739))
 			{
 				this.BladeTrail2.Activated();
@@ -456,37 +453,36 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 	}
 
-	private void  Update()
+	private void Update()
 	{
 		if (!VARS.CIRCtimeclockdown && this.hasgcirc)
 		{
 			this.hasgcirc = false;
-			UnityEngine.Object.Destroy(this.gcirc1.gameObject);
-			UnityEngine.Object.Destroy(this.gcirc2.gameObject);
+			Object.Destroy(this.gcirc1.gameObject);
+			Object.Destroy(this.gcirc2.gameObject);
 		}
-		float num = 0f;
+		float shake = 0f;
 		if (VARS.jitter < 0f)
 		{
-			num = UnityEngine.Random.Range(-0.2f, 0.2f);
+			shake = Random.Range(-0.2f, 0.2f);
 		}
 		if (VARS.frame == this.oldframe && VARS.stopstun <= 0f && (this.ANI == 79 || this.ANI == 80))
 		{
-			num = UnityEngine.Random.Range(-0.1f, 0.1f);
+			shake = Random.Range(-0.1f, 0.1f);
 		}
 		this.MyMod.gameObject.animation[glob.t].time = (VARS.frame - 1f) * glob.f;
 		if (this.airborn == 1)
 		{
-			this.MyMod.transform.position = new Vector3(this.transform.position.x + num, this.transform.position.y + this.mymodY, this.transform.position.z);
+			this.MyMod.transform.position = new Vector3(this.transform.position.x + shake, this.transform.position.y + this.mymodY, this.transform.position.z);
 		}
 		else
 		{
-			this.MyMod.transform.position = new Vector3(this.transform.position.x + num, this.transform.position.y + this.mymodY + Mathf.Abs(this.ModelRot * 0.0088f), this.transform.position.z);
+			this.MyMod.transform.position = new Vector3(this.transform.position.x + shake, this.transform.position.y + this.mymodY + Mathf.Abs(this.ModelRot * 0.0088f), this.transform.position.z);
 		}
 		this.SetGrabBone();
 		if (VARS.grabbed && VARS.in_enemy_arms)
 		{
-			int num2 = this.ANI;
-			if (num2 == 95 || num2 == 96 || num2 == 97 || num2 == 125 || num2 == 126 || num2 == 127)
+			if (this.ANI == 95 || this.ANI == 96 || this.ANI == 97 || this.ANI == 125 || this.ANI == 126 || this.ANI == 127)
 			{
 				this.MyMod.transform.position = new Vector3(VARS.grabpartner.grabposition.x, this.mymodY + this.transform.position.y, VARS.grabpartner.grabposition.z);
 			}
@@ -498,14 +494,14 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		else if (this.ANI == 81)
 		{
-			this.MyMod.transform.eulerAngles = new Vector3(57.29578f * Mathf.Atan2(this.xspeed * VARS.face, this.yspeed), 90f * VARS.face, 0f);
+			this.MyMod.transform.eulerAngles = new Vector3(Mathf.Rad2Deg * Mathf.Atan2(this.xspeed * VARS.face, this.yspeed), 90f * VARS.face, 0f);
 		}
 		else
 		{
 			this.MyMod.transform.eulerAngles = new Vector3(this.ModelRot, 90f * VARS.face, 0f);
 		}
 		this.transform.rotation = Quaternion.AngleAxis(0f, Vector3.forward);
-		this.ANI = global::glob.SetAni(VARS.frame);
+		this.ANI = glob.SetAni(VARS.frame);
 		VARS.AirBorn = this.airborn;
 		if ((this.ANI >= 44 && this.ANI <= 46) || (this.ANI >= 33 && this.ANI <= 38))
 		{
@@ -534,18 +530,18 @@ public partial class CharacterBehavoir :  MonoBehaviour
 
 	private void NewAni(int LastFrame, string AniName, float Speed, int FrameGoTo, int RunStandFall, int CanLand, int WhenLandGoTo, int Options, int FreedomFrame, int MovementType, int TurningProperties, int CanFallOffEdge)
 	{
-		int num = global::glob.SetAni(LastFrame);
-		this.ani_end[num] = LastFrame;
-		this.ani_speed[num] = Speed;
-		this.ani_endgo[num] = FrameGoTo;
-		this.ani_runstandfall[num] = RunStandFall;
-		this.ani_canland[num] = CanLand;
-		this.ani_whenlandgoto[num] = WhenLandGoTo;
-		this.ani_options[num] = Options;
-		this.ani_freedomframe[num] = FreedomFrame;
-		this.ani_movementtype[num] = MovementType;
-		this.ani_turningproperties[num] = TurningProperties;
-		this.ani_canfalloffedge[num] = CanFallOffEdge;
+		int ani = glob.SetAni(LastFrame);
+		this.ani_end[ani] = LastFrame;
+		this.ani_speed[ani] = Speed;
+		this.ani_endgo[ani] = FrameGoTo;
+		this.ani_runstandfall[ani] = RunStandFall;
+		this.ani_canland[ani] = CanLand;
+		this.ani_whenlandgoto[ani] = WhenLandGoTo;
+		this.ani_options[ani] = Options;
+		this.ani_freedomframe[ani] = FreedomFrame;
+		this.ani_movementtype[ani] = MovementType;
+		this.ani_turningproperties[ani] = TurningProperties;
+		this.ani_canfalloffedge[ani] = CanFallOffEdge;
 	}
 
 	private void NewKey(int index)
@@ -570,7 +566,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 	private void LedgeGrabCheck()
 	{
 		this.can_ledge_grab += glob.gamespeed * this.MySpeed;
-		if ((this.ANI >= 33 && this.ANI <= 37) || (this.ANI == 38 && VARS.frame < (float)this.ledge_jump))
+		if ((this.ANI >= 33 && this.ANI <= 37) || (this.ANI == 38 && VARS.frame < this.ledge_jump))
 		{
 			this.yspeed = 0f;
 		}
@@ -584,14 +580,14 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			{
 				if (this.yspeed <= 0f && this.can_ledge_grab > 0f && this.stickHol[2] == 0)
 				{
-					this.distLedgeGrab = global::glob.GetDistFromRay(new Vector3(this.transform.position.x + VARS.face * this.walljumpcheckrange * 1.5f, this.transform.position.y + this.ledgegrabheight, this.transform.position.z), Vector3.down);
+					this.distLedgeGrab = glob.GetDistFromRay(new Vector3(this.transform.position.x + VARS.face * this.walljumpcheckrange * 1.5f, this.transform.position.y + this.ledgegrabheight, this.transform.position.z), Vector3.down);
 					if (this.distLedgeGrab < 0.5f + this.ledgegrabheight)
 					{
 						this.GrabTheLedge(VARS.face);
 					}
 					if (this.stickHolANY[3] == 1)
 					{
-						this.distLedgeGrab = global::glob.GetDistFromRay(new Vector3(this.transform.position.x - VARS.face * this.walljumpcheckrange * 1.5f, this.transform.position.y + this.ledgegrabheight, this.transform.position.z), Vector3.down);
+						this.distLedgeGrab = glob.GetDistFromRay(new Vector3(this.transform.position.x - VARS.face * this.walljumpcheckrange * 1.5f, this.transform.position.y + this.ledgegrabheight, this.transform.position.z), Vector3.down);
 						if (this.distLedgeGrab < 0.5f + this.ledgegrabheight)
 						{
 							this.GrabTheLedge(-VARS.face);
@@ -606,7 +602,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 	{
 		VARS.face = lookdir;
 		this.wavedashbackup = false;
-		global::glob.PlaySound("SFX/grab", this.transform.position);
+		glob.PlaySound("SFX/grab", this.transform.position);
 		this.yspeed = 0f;
 		this.xspeed = 0f;
 		this.floatspeed = 0f;
@@ -629,26 +625,21 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		{
 			for (int i = 0; i < 360; i += 40)
 			{
-				global::glob.MakeDust(glob.FX_dust1, this.transform.position + new Vector3(0f, 0.07f - this.height / 2f, 0f), 1f, -0.05f, 1f, 0f, 999f, VARS.face, (float)i, 90f, UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(-5, 5), 0.1f);
+				glob.MakeDust(glob.FX_dust1, this.transform.position + new Vector3(0f, 0.07f - this.height / 2f, 0f), 1f, -0.05f, 1f, 0f, 999f, VARS.face, i, 90f, Random.Range(0, 360), Random.Range(-5, 5), 0.1f);
 			}
 		}
 		this.landbump = 0f;
-		float num = 0.1f;
-		this.distL = global::glob.GetDistFromRay(new Vector3(this.transform.position.x - num * 0.5f, this.transform.position.y, this.transform.position.z), Vector3.down);
-		this.distM = global::glob.GetDistFromRay(this.transform.position, Vector3.down);
-		this.distR = global::glob.GetDistFromRay(new Vector3(this.transform.position.x + num * 0.5f, this.transform.position.y, this.transform.position.z), Vector3.down);
-		this.distM = Mathf.Min(new float[]
-		{
-			this.distL,
-			this.distM,
-			this.distR
-		});
-		this.slopeangle = global::glob.SlopeDir(this.distL, this.distR, num);
+		float xspan = 0.1f;
+		this.distL = glob.GetDistFromRay(new Vector3(this.transform.position.x - xspan * 0.5f, this.transform.position.y, this.transform.position.z), Vector3.down);
+		this.distM = glob.GetDistFromRay(this.transform.position, Vector3.down);
+		this.distR = glob.GetDistFromRay(new Vector3(this.transform.position.x + xspan * 0.5f, this.transform.position.y, this.transform.position.z), Vector3.down);
+		this.distM = Mathf.Min(this.distL, this.distM, this.distR);
+		this.slopeangle = glob.SlopeDir(this.distL, this.distR, xspan);
 		if (Mathf.Abs(this.slopeangle) > 1.2217305f)
 		{
 			this.slopeangle = 0f;
 		}
-		this.airborn = global::glob.CheckAirborn(this.distM, this.slopeangle, this.slipangle, this.height, this.heightslip, this.yspeed);
+		this.airborn = glob.CheckAirborn(this.distM, this.slopeangle, this.slipangle, this.height, this.heightslip, this.yspeed);
 		if (VARS.in_flight)
 		{
 			this.airborn = 1;
@@ -658,31 +649,31 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		{
 			this.landbump = (this.distM - this.range2floor) * 40f;
 		}
-		this.slipstate = global::glob.GetSlipState(this.airborn, this.slopeangle, this.slipangle);
+		this.slipstate = glob.GetSlipState(this.airborn, this.slopeangle, this.slipangle);
 		if (!VARS.in_flight && VARS.special_gravity_limit < 0f)
 		{
-			this.yspeed = global::glob.ApplyGravity(this.yspeed, this.Grav[this.ani_movementtype[this.ANI]], this.GravLimit[this.ani_movementtype[this.ANI]] * this.gravfraction, 0.05f * this.MySpeed, VARS.spiked, this.airborn);
+			this.yspeed = glob.ApplyGravity(this.yspeed, this.Grav[this.ani_movementtype[this.ANI]], this.GravLimit[this.ani_movementtype[this.ANI]] * this.gravfraction, 0.05f * this.MySpeed, VARS.spiked, this.airborn);
 		}
 		this.FloatAndSuspended();
 		if (VARS.jitter > 0f)
 		{
 			VARS.tech_angle = 0f;
 		}
-		if (this.ani_options[global::glob.SetAni(VARS.frame)] == 11 || this.ani_options[global::glob.SetAni(VARS.frame)] == 1)
+		if (this.ani_options[glob.SetAni(VARS.frame)] == 11 || this.ani_options[glob.SetAni(VARS.frame)] == 1)
 		{
 			if (VARS.CanLedgeGrab)
 			{
 				this.LedgeGrabCheck();
 			}
 		}
-		if (this.ANI == 81 && global::glob.GetDistFromRay(this.transform.position, Vector3.up) < this.height && this.yspeed > 0f)
+		if (this.ANI == 81 && glob.GetDistFromRay(this.transform.position, Vector3.up) < this.height && this.yspeed > 0f)
 		{
 			this.yspeed *= -1f;
 			VARS.jitter = -6f;
 			VARS.tech_angle = 2f;
-			global::glob.PlaySound("SFX/dash/crash", this.transform.position);
+			glob.PlaySound("SFX/dash/crash", this.transform.position);
 		}
-		this.distWall = global::glob.GetDistFromRay(this.transform.position, Vector3.right * Mathf.Sign(this.xspeed));
+		this.distWall = glob.GetDistFromRay(this.transform.position, Vector3.right * Mathf.Sign(this.xspeed));
 		if (this.distWall <= this.walljumpcheckrange)
 		{
 			this.readytowalljump = 1;
@@ -700,11 +691,11 @@ public partial class CharacterBehavoir :  MonoBehaviour
 				this.xspeed *= -0.7f;
 				VARS.jitter = -6f;
 				VARS.tech_angle = 1f;
-				global::glob.PlaySound("SFX/dash/crash", this.transform.position);
+				glob.PlaySound("SFX/dash/crash", this.transform.position);
 			}
 			else
 			{
-				this.xspeed = global::glob.ScrConnect(this.xspeed, this.xspeed * 0.1f, 3f * this.MySpeed);
+				this.xspeed = glob.ScrConnect(this.xspeed, this.xspeed * 0.1f, 3f * this.MySpeed);
 			}
 		}
 		this.HorizontalMovement();
@@ -712,39 +703,39 @@ public partial class CharacterBehavoir :  MonoBehaviour
 
 	private void HorizontalMovement()
 	{
-		int num = this.ANI;
+		int ani = this.ANI;
 		if (this.ANI == 81 && VARS.stopstun > 0f)
 		{
-			num = 10;
+			ani = 10;
 		}
 		if (VARS.in_flight)
 		{
-			num = 31;
+			ani = 31;
 		}
-		if (this.xspeeddrain[this.ani_movementtype[num]] == 0f)
+		if (this.xspeeddrain[this.ani_movementtype[ani]] == 0f)
 		{
 			this.xspeeddirection = 0f;
 		}
-		else if ((double)Mathf.Abs(this.Chol[19] - this.Chol[18]) < 0.1)
+		else if (Mathf.Abs(this.Chol[19] - this.Chol[18]) < 0.1f)
 		{
 			this.xspeeddirection = 0f;
 		}
 		else
 		{
-			this.xspeeddirection = global::glob.sign(this.Chol[19] - this.Chol[18]);
+			this.xspeeddirection = glob.sign(this.Chol[19] - this.Chol[18]);
 		}
 		this.xspeedgoal = 0f;
-		this.xspeedgoal = this.xspeedlimit[this.ani_movementtype[num]] * this.xspeeddirection * this.gravfraction;
-		float d = this.xspeeddrain[this.ani_movementtype[num]];
+		this.xspeedgoal = this.xspeedlimit[this.ani_movementtype[ani]] * this.xspeeddirection * this.gravfraction;
+		float drain = this.xspeeddrain[this.ani_movementtype[ani]];
 		if (this.xspeeddirection == 0f)
 		{
-			d = this.xspeedfriction[this.ani_movementtype[num]];
+			drain = this.xspeedfriction[this.ani_movementtype[ani]];
 		}
 		if (this.gravfraction != 1f)
 		{
-			d += 0.05f;
+			drain += 0.05f;
 		}
-		this.xspeed = global::glob.ScrConnect(this.xspeed, this.xspeedgoal, d * this.MySpeed);
+		this.xspeed = glob.ScrConnect(this.xspeed, this.xspeedgoal, drain * this.MySpeed);
 	}
 
 	private void FloatAndSuspended()
@@ -753,7 +744,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		{
 			if (!VARS.in_flight)
 			{
-				this.floatspeed = global::glob.ScrConnect(this.floatspeed, 0f, this.xspeedfriction[this.ani_movementtype[this.ANI]] * this.MySpeed);
+				this.floatspeed = glob.ScrConnect(this.floatspeed, 0f, this.xspeedfriction[this.ani_movementtype[this.ANI]] * this.MySpeed);
 				this.yspeed = this.floatspeed * Mathf.Sin(this.floatdir);
 				this.xspeed = this.floatspeed * Mathf.Cos(this.floatdir);
 			}
@@ -763,18 +754,18 @@ public partial class CharacterBehavoir :  MonoBehaviour
 				{
 					this.xspeeddirection = 0f;
 				}
-				else if ((double)Mathf.Abs(this.Chol[16] - this.Chol[17]) < 0.1)
+				else if (Mathf.Abs(this.Chol[16] - this.Chol[17]) < 0.1f)
 				{
 					this.xspeeddirection = 0f;
 				}
 				else
 				{
-					this.xspeeddirection = global::glob.sign(this.Chol[16] - this.Chol[17]);
+					this.xspeeddirection = glob.sign(this.Chol[16] - this.Chol[17]);
 				}
 				this.xspeedgoal = 0f;
 				this.xspeedgoal = this.xspeedlimit[this.ani_movementtype[this.ANI]] * this.xspeeddirection * this.MySpeed;
-				float d = this.xspeeddrain[this.ani_movementtype[this.ANI]];
-				this.yspeed = global::glob.ScrConnect(this.yspeed, this.xspeedgoal, d * this.MySpeed);
+				float drain = this.xspeeddrain[this.ani_movementtype[this.ANI]];
+				this.yspeed = glob.ScrConnect(this.yspeed, this.xspeedgoal, drain * this.MySpeed);
 			}
 		}
 		else
@@ -783,7 +774,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		if (this.landed_hit_impact > 0f)
 		{
-			VARS.floattimer -= global::glob.gamespeed * this.MySpeed;
+			VARS.floattimer -= glob.gamespeed * this.MySpeed;
 		}
 	}
 
@@ -795,11 +786,11 @@ public partial class CharacterBehavoir :  MonoBehaviour
 		}
 		if (this.ani_runstandfall[this.ANI] == -1)
 		{
-			this.ModelRot = global::glob.ScrConnect(this.ModelRot, 57.29578f * this.slopeangle * -VARS.face, global::glob.gamespeed * 10f);
+			this.ModelRot = glob.ScrConnect(this.ModelRot, Mathf.Rad2Deg * this.slopeangle * -VARS.face, glob.gamespeed * 10f);
 		}
 		else
 		{
-			this.ModelRot = global::glob.ScrConnect(this.ModelRot, 0f, global::glob.gamespeed * 10f);
+			this.ModelRot = glob.ScrConnect(this.ModelRot, 0f, glob.gamespeed * 10f);
 		}
 		this.DRAWVAR = this.ModelRot;
 		this.airbornold = this.airborn;
@@ -809,50 +800,44 @@ public partial class CharacterBehavoir :  MonoBehaviour
 
 	private void DynamicMove()
 	{
-		bool flag = false;
-		if (Mathf.Abs(this.xspeed) > 0f && this.ani_canfalloffedge[global::glob.SetAni(VARS.frame)] == 0 && this.airborn == 0)
+		bool at_edge = false;
+		if (Mathf.Abs(this.xspeed) > 0f && this.ani_canfalloffedge[glob.SetAni(VARS.frame)] == 0 && this.airborn == 0)
 		{
 			this.amount_shifted_on_x = this.transform.position.x - this.positionprevious + Mathf.Sign(this.xspeed) * 0.3f;
 			if (!this.on_ghost_platform)
 			{
-				this.distR = global::glob.GetDistFromRay(new Vector3(this.transform.position.x + this.amount_shifted_on_x, this.transform.position.y, this.transform.position.z), Vector3.down);
+				this.distR = glob.GetDistFromRay(new Vector3(this.transform.position.x + this.amount_shifted_on_x, this.transform.position.y, this.transform.position.z), Vector3.down);
 				if (this.distR > 3f)
 				{
-					flag = true;
+					at_edge = true;
 				}
 			}
 			else
 			{
-				flag = this.PlatformBarrior(flag, this.amount_shifted_on_x);
+				at_edge = this.PlatformBarrior(at_edge, this.amount_shifted_on_x);
 			}
 		}
-		float num;
-		float num2;
-		if (flag)
+		float xmove;
+		float ymove;
+		if (at_edge)
 		{
-			num = 0f;
-			num2 = 0f;
+			xmove = 0f;
+			ymove = 0f;
 		}
 		else
 		{
-			num = global::glob.Xslide(this.airborn, this.slopeangle, this.xspeed + this.xnudge);
-			num2 = global::glob.Yslide(this.airborn, this.slopeangle, this.xspeed + this.xnudge, this.yspeed);
+			xmove = glob.Xslide(this.airborn, this.slopeangle, this.xspeed + this.xnudge);
+			ymove = glob.Yslide(this.airborn, this.slopeangle, this.xspeed + this.xnudge, this.yspeed);
 		}
 		if (VARS.vanish)
 		{
-			num *= this.vanish_boost;
+			xmove *= this.vanish_boost;
 			if (VARS.AirBorn == 1)
 			{
-				num2 *= this.vanish_boost;
+				ymove *= this.vanish_boost;
 			}
 		}
-		if (Mathf.Max(new float[]
-		{
-			this.Chol[16],
-			this.Chol[17],
-			this.Chol[18],
-			this.Chol[19]
-		}) > 0.5f)
+		if (Mathf.Max(this.Chol[16], this.Chol[17], this.Chol[18], this.Chol[19]) > 0.5f)
 		{
 			VARS.di_angle = Mathf.Atan2(this.Chol[16] - this.Chol[17], this.Chol[19] - this.Chol[18]);
 		}
@@ -865,7 +850,7 @@ public partial class CharacterBehavoir :  MonoBehaviour
 			VARS.slide_di = false;
 			this.rigidbody.transform.Translate(Mathf.Cos(VARS.di_angle) * 0.5f, Mathf.Sin(VARS.di_angle) * 0.5f, 0f);
 		}
-		this.rigidbody.velocity = new Vector3(num * global::glob.gamespeed * this.MySpeed, num2 * global::glob.gamespeed * this.MySpeed - this.landbump, 0f);
+		this.rigidbody.velocity = new Vector3(xmove * glob.gamespeed * this.MySpeed, ymove * glob.gamespeed * this.MySpeed - this.landbump, 0f);
 		this.xnudge = 0f;
 		if (VARS.grabbed && VARS.in_enemy_arms)
 		{
