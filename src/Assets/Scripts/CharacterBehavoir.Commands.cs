@@ -13,14 +13,14 @@ public partial class CharacterBehavoir : MonoBehaviour
                 if (Character_ID == 0)
                 {
                     glob.PlaySound("SFX/beam/spell", transform.position);
-                    glob.MakeDust(glob.FX_magi_circ1, transform.position, 0f, 0.2f, 1.6f, -0.032f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, UnityEngine.Random.Range(0, 360), 5f, 0f);
-                    glob.MakeDust(glob.FX_magi_circ2, transform.position + new Vector3(0f, 0f, -0.4f), 0f, 0.2f, 1.6f, -0.032f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, UnityEngine.Random.Range(0, 360), -5f, 0f);
+                    glob.MakeDust(glob.FX_magi_circ1, transform.position, 0f, 0.2f, 1.6f, -0.032f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, Random.Range(0, 360), 5f, 0f);
+                    glob.MakeDust(glob.FX_magi_circ2, transform.position + new Vector3(0f, 0f, -0.4f), 0f, 0.2f, 1.6f, -0.032f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, Random.Range(0, 360), -5f, 0f);
                 }
                 else if (Character_ID == 1)
                 {
                     glob.PlaySound("SFX/beam/spell", transform.position);
-                    glob.MakeDust(glob.FX_magi_circ3, transform.position + new Vector3(0f, 0f, 1.5f), 0f, 0.2f, 2f, -0.018f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, UnityEngine.Random.Range(0, 360), 5f, 0f);
-                    glob.MakeDust(glob.FX_magi_circ3, transform.position + new Vector3(0f, 0f, 1f), 0f, 0.2f, 1.4f, -0.0126f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, UnityEngine.Random.Range(0, 360), -5f, 0f);
+                    glob.MakeDust(glob.FX_magi_circ3, transform.position + new Vector3(0f, 0f, 1.5f), 0f, 0.2f, 2f, -0.018f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, Random.Range(0, 360), 5f, 0f);
+                    glob.MakeDust(glob.FX_magi_circ3, transform.position + new Vector3(0f, 0f, 1f), 0f, 0.2f, 1.4f, -0.0126f, 999f, VARS.face, VARS.face * 90f + 90f, 90f, Random.Range(0, 360), -5f, 0f);
                 }
                 VARS.has_final_smash = false;
                 if (ANI == 42)
@@ -215,14 +215,14 @@ public partial class CharacterBehavoir : MonoBehaviour
     
     void COMMAND_Fly()
     {
-        bool flag = false;
+        bool free = false;
         if (VARS.frame > ani_freedomframe[glob.SetAni(VARS.frame)])
         {
-            flag = true;
+            free = true;
         }
         if (Cpre[4] == 1 && airborn == 1 && doublejumps > 0)
         {
-            if (ani_options[glob.SetAni(VARS.frame)] == 1 || ani_options[glob.SetAni(VARS.frame)] == 2 || flag)
+            if (ani_options[glob.SetAni(VARS.frame)] == 1 || ani_options[glob.SetAni(VARS.frame)] == 2 || free)
             {
                 VARS.frame = 3100;
             }
@@ -234,22 +234,22 @@ public partial class CharacterBehavoir : MonoBehaviour
     }
     void WaveDashing()
     {
-        int num = 1;
+        int dir = 1;
         if (ANI == 21)
         {
             VARS.face = -1f * VARS.face;
-            num = -1;
+            dir = -1;
         }
         wavedashalarm = 0f;
         gravfraction = 1f;
         VARS.frame = 2700;
         if (stickHolANY[4] == 1)
         {
-            xspeed = wavedash_speed * VARS.face * num;
+            xspeed = wavedash_speed * VARS.face * dir;
         }
         else if (stickHolANY[2] == 0)
         {
-            xspeed = wavedash_speed * -VARS.face * num;
+            xspeed = wavedash_speed * -VARS.face * dir;
         }
         if (ANI == 17)
         {
@@ -440,7 +440,7 @@ public partial class CharacterBehavoir : MonoBehaviour
         glob.PlaySound("SFX/dash/dash4", transform.position);
         for (int i = 0; i < 3; i++)
         {
-            glob.MakeDust(glob.FX_dust1, transform.position + new Vector3(0f, 0.07f - height / 2f, 0f), 1f, -0.05f, 1f, 0f, 999f, VARS.face, VARS.face * 90f + 90f, 90f + i * 8 * VARS.face, UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(-5, 5), 0.1f + 0.03f * i);
+            glob.MakeDust(glob.FX_dust1, transform.position + new Vector3(0f, 0.07f - height / 2f, 0f), 1f, -0.05f, 1f, 0f, 999f, VARS.face, VARS.face * 90f + 90f, 90f + i * 8 * VARS.face, Random.Range(0, 360), Random.Range(-5, 5), 0.1f + 0.03f * i);
         }
     }
     
@@ -448,13 +448,7 @@ public partial class CharacterBehavoir : MonoBehaviour
     {
         if (Cpre[6] == 1 && airborn == 1 && ANI != 41)
         {
-            if (Mathf.Max(new float[]
-            {
-                Chol[16],
-                Chol[17],
-                Chol[18],
-                Chol[19]
-            }) < 0.5f)
+            if (Mathf.Max(Chol[16], Chol[17], Chol[18], Chol[19]) < 0.5f)
             {
                 VARS.frame = 4100;
                 glob.PlaySound("SFX/dash/dash4", transform.position);
@@ -1044,10 +1038,10 @@ public partial class CharacterBehavoir : MonoBehaviour
     
     void COMMAND_AirAttack()
     {
-        bool flag = false;
+        bool in_nair_cancle = false;
         if (ANI >= 51 && ANI <= 59 && nair_cancle)
         {
-            flag = true;
+            in_nair_cancle = true;
         }
         if (Cpre[1] == 1)
         {
@@ -1067,7 +1061,7 @@ public partial class CharacterBehavoir : MonoBehaviour
             {
                 VARS.frame = 5900;
             }
-            else if (!flag)
+            else if (!in_nair_cancle)
             {
                 VARS.frame = 5100;
             }
@@ -1096,17 +1090,14 @@ public partial class CharacterBehavoir : MonoBehaviour
     void InteractWithOtherCharacters()
     {
         VARS.CanLedgeGrab = true;
-        GameObject[] array = GameObject.FindGameObjectsWithTag("PLAYERS");
-        GameObject[] array2 = array;
-        for (int i = 0; i < array2.Length; i++)
+        foreach (GameObject player in GameObject.FindGameObjectsWithTag("PLAYERS"))
         {
-            GameObject gameObject = array2[i];
-            CharVars component = gameObject.GetComponent<CharVars>();
-            EdgeHogCheck(gameObject, component);
-            TouchAnother(gameObject, component);
-            if (VARS.ready && component.NOf_fire_team != VARS.NOf_fire_team)
+            CharVars w = player.GetComponent<CharVars>();
+            EdgeHogCheck(player, w);
+            TouchAnother(player, w);
+            if (VARS.ready && w.NOf_fire_team != VARS.NOf_fire_team)
             {
-                AttackEnemies(component);
+                AttackEnemies(w);
             }
         }
     }

@@ -205,12 +205,11 @@ public partial class CharacterBehavoir : MonoBehaviour
         {
             var tmpDist = 999f;
             var nextTarget = transform.position;
-            CharVars tmpVARS;
             var allChars = GameObject.FindGameObjectsWithTag("PLAYERS");
             var rand = 0;
             foreach (var b in allChars)
             {
-                if (b.gameObject != gameObject)
+                if (b != gameObject)
                 {
                     if (glob.PointDistance(transform.position.x, transform.position.y, b.transform.position.x,
                             b.transform.position.y)
@@ -218,8 +217,7 @@ public partial class CharacterBehavoir : MonoBehaviour
                     {
                         tmpDist = glob.PointDistance(transform.position.x, transform.position.y,
                             b.transform.position.x, b.transform.position.y);
-                        tmpVARS = b.GetComponent<CharVars>();
-                        nextTarget = tmpVARS.transform.position;
+                        nextTarget = b.transform.position;
                     }
                 }
             }
