@@ -406,8 +406,8 @@ public class AllCameras : MonoBehaviour {
 		float camX;
 		float camZ;
 
-		camZ=0.0174532924f*(90-ROTX);
-		camX=0.0174532924f*-ROTY;
+		camZ=Mathf.Deg2Rad*(90-ROTX);
+		camX=Mathf.Deg2Rad*-ROTY;
 
 		
 		transform.position=new Vector3(GoCamX, GoCamY, 0.0f);

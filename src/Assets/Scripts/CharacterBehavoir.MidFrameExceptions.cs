@@ -93,7 +93,7 @@ public partial class CharacterBehavoir : MonoBehaviour
                     float angle = Random.Range(0f, 2f * Mathf.PI);
                     float dis = Random.Range(2.3f, 9);
                     Vector3 spawnPosition = transform.position + new Vector3(faceold * 1.5f, 0, 0) + new Vector3(Mathf.Sin(angle) * dis, Mathf.Cos(angle) * dis, 0);
-                    glob.MakeDust(glob.FX_Charge, spawnPosition, 1f, -0.1f, 1, 0f, 999f, -1, 0, angle* 57.29578f, angle * 57.29578f-90.0f, 0, -0.07f*dis);
+                    glob.MakeDust(glob.FX_Charge, spawnPosition, 1f, -0.1f, 1, 0f, 999f, -1, 0, angle* Mathf.Rad2Deg, angle * Mathf.Rad2Deg-90.0f, 0, -0.07f*dis);
                 }
 
             }

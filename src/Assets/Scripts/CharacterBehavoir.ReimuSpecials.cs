@@ -98,11 +98,11 @@ public partial class CharacterBehavoir : MonoBehaviour
                     float newfacing;
                     newfacing = - ( loopi ) * 2 * VARS.face  - faceold * 90 ;
                     
-                    glob.NewBullet(transform.position.x+UnityEngine.Mathf.Cos((newfacing+90)*0.017453292f) , transform.position.y+UnityEngine.Mathf.Sin((newfacing+90)*0.017453292f) , 0.2f , 90+newfacing , VARS.face , "Models/bullets/of3" , VARS , 40.0f , 8 , grazeonly , 0.5f , _faceforbullet , _straight );
+                    glob.NewBullet(transform.position.x+Mathf.Cos((newfacing+90)*Mathf.Deg2Rad) , transform.position.y+Mathf.Sin((newfacing+90)*Mathf.Deg2Rad) , 0.2f , 90+newfacing , VARS.face , "Models/bullets/of3" , VARS , 40.0f , 8 , grazeonly , 0.5f , _faceforbullet , _straight );
                     
                     newfacing = ( loopi ) * 2 * VARS.face  - faceold * -90 ;
                     
-                    glob.NewBullet(transform.position.x+UnityEngine.Mathf.Cos((newfacing+90)*0.017453292f) , transform.position.y+UnityEngine.Mathf.Sin((newfacing+90)*0.017453292f) , 0.2f , 90+newfacing , VARS.face , "Models/bullets/of3" , VARS , 23.0f , 8 , grazeonly , 0.5f , _faceforbullet , _straight );
+                    glob.NewBullet(transform.position.x+Mathf.Cos((newfacing+90)*Mathf.Deg2Rad) , transform.position.y+Mathf.Sin((newfacing+90)*Mathf.Deg2Rad) , 0.2f , 90+newfacing , VARS.face , "Models/bullets/of3" , VARS , 23.0f , 8 , grazeonly , 0.5f , _faceforbullet , _straight );
                 }
             }
         }

@@ -47,11 +47,11 @@ public partial class CharacterBehavoir : MonoBehaviour {
             for ( int i=11729; i<11775; i+=3 ) {
                 if (glob.CheckOneFrame(VARS.frame,i,FRAME_SPEED_ABSOLUTE,animation_condition)) {
                     float TEMP_ANGLE = -i*2*VARS.face;
-                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*0.0174532925f),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*0.0174532925f),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*Mathf.Deg2Rad),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
                     TEMP_ANGLE = -i*2*VARS.face+120f;
-                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*0.0174532925f),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*0.0174532925f),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*Mathf.Deg2Rad),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
                     TEMP_ANGLE = -i*2*VARS.face+240f;
-                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*0.0174532925f),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*0.0174532925f),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*Mathf.Deg2Rad),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
                 }
             }
         }
@@ -60,8 +60,8 @@ public partial class CharacterBehavoir : MonoBehaviour {
             bullettype = 0;
             for ( int i=0; i<360; i+=18)
             {
-                glob.NewBullet(transform.position.x+Mathf.Cos(i*0.0174532925f)*0.4f,transform.position.y+Mathf.Sin(i*0.0174532925f)*0.4f,0.04f,i*-1,VARS.face,"Models/bullets/knife2",VARS,300f,3,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
-                glob.NewBullet(transform.position.x+Mathf.Cos((i+10)*0.0174532925f)*0.4f,transform.position.y+Mathf.Sin((i+10)*0.0174532925f)*0.4f,0.04f,i+10,VARS.face,"Models/bullets/knifem3",VARS,300f,3,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(transform.position.x+Mathf.Cos(i*Mathf.Deg2Rad)*0.4f,transform.position.y+Mathf.Sin(i*Mathf.Deg2Rad)*0.4f,0.04f,i*-1,VARS.face,"Models/bullets/knife2",VARS,300f,3,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(transform.position.x+Mathf.Cos((i+10)*Mathf.Deg2Rad)*0.4f,transform.position.y+Mathf.Sin((i+10)*Mathf.Deg2Rad)*0.4f,0.04f,i+10,VARS.face,"Models/bullets/knifem3",VARS,300f,3,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
             }
         }
         if (glob.CheckOneFrame(VARS.frame,11933,FRAME_SPEED_ABSOLUTE,animation_condition)) {
@@ -82,7 +82,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
             bullettype = 0;
             Vector3 VECTOR3 = new Vector3(VARS.grabpartner.transform.position.x,VARS.grabpartner.transform.position.y,VARS.grabpartner.transform.position.z);
             for( int i=0; i<360; i+=18 ) {
-                glob.NewBullet(VECTOR3.x+Mathf.Cos(i*0.0174532925f)*1.5f,VECTOR3.y+Mathf.Sin(i*0.0174532925f)*1.5f,0.25f,i+180,VARS.face,"Models/bullets/knife5",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(VECTOR3.x+Mathf.Cos(i*Mathf.Deg2Rad)*1.5f,VECTOR3.y+Mathf.Sin(i*Mathf.Deg2Rad)*1.5f,0.25f,i+180,VARS.face,"Models/bullets/knife5",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
             }
         }
         if (glob.CheckOneFrame(VARS.frame,12830,FRAME_SPEED_ABSOLUTE,animation_condition)) {
@@ -90,7 +90,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
             Vector3 VECTOR3 = new Vector3(VARS.grabpartner.transform.position.x,VARS.grabpartner.transform.position.y,VARS.grabpartner.transform.position.z);
             for( int i=0; i<360; i+=18 ) {
                 VARS.painset++;
-                glob.NewBullet(VECTOR3.x+Mathf.Cos((i+15)*0.0174532925f)*2.3f,VECTOR3.y+Mathf.Sin((i+15)*0.0174532925f)*2.3f,0.25f,i+180+15,VARS.face,"Models/bullets/knife2",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(VECTOR3.x+Mathf.Cos((i+15)*Mathf.Deg2Rad)*2.3f,VECTOR3.y+Mathf.Sin((i+15)*Mathf.Deg2Rad)*2.3f,0.25f,i+180+15,VARS.face,"Models/bullets/knife2",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
             }
         }
         if (glob.CheckOneFrame(VARS.frame,12833,FRAME_SPEED_ABSOLUTE,animation_condition)) {
@@ -98,7 +98,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
             Vector3 VECTOR3 = new Vector3(VARS.grabpartner.transform.position.x,VARS.grabpartner.transform.position.y,VARS.grabpartner.transform.position.z);
             for( int i=0; i<360; i+=18 ) {
                 VARS.painset++;
-                glob.NewBullet(VECTOR3.x+Mathf.Cos((i+25)*0.0174532925f)*3f,VECTOR3.y+Mathf.Sin((i+25)*0.0174532925f)*3f,0.25f,i+180+15,VARS.face,"Models/bullets/knifem4",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(VECTOR3.x+Mathf.Cos((i+25)*Mathf.Deg2Rad)*3f,VECTOR3.y+Mathf.Sin((i+25)*Mathf.Deg2Rad)*3f,0.25f,i+180+15,VARS.face,"Models/bullets/knifem4",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
             }
         }
         if (glob.CheckOneFrame(VARS.frame,12840,FRAME_SPEED_ABSOLUTE,animation_condition)) {

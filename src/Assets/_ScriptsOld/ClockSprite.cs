@@ -114,13 +114,13 @@ public class ClockSprite : MonoBehaviour
 		this.transform.localScale = new Vector3(this.scalefinal, this.scalefinal, this.scalefinal);
 		
 		this.LITTLEHAND.transform.eulerAngles = new Vector3(0f, 0f, this.time/12f);
-		this.LITTLEHAND.transform.position = new Vector3(this.transform.position.x + Mathf.Cos((this.time/12f + 90f)*0.0174532924f)*0.5f*this.transform.localScale.x, this.transform.position.y + Mathf.Sin((this.time/12f + 90f)*0.0174532924f)*0.5f*this.transform.localScale.x, this.transform.position.z - 0.5f*this.transform.localScale.x);
+		this.LITTLEHAND.transform.position = new Vector3(this.transform.position.x + Mathf.Cos((this.time/12f + 90f)*Mathf.Deg2Rad)*0.5f*this.transform.localScale.x, this.transform.position.y + Mathf.Sin((this.time/12f + 90f)*Mathf.Deg2Rad)*0.5f*this.transform.localScale.x, this.transform.position.z - 0.5f*this.transform.localScale.x);
 		this.LITTLEHAND.transform.localScale = new Vector3(this.scalefinal*0.5f, this.scalefinal*0.5f, this.scalefinal*0.5f);
 		
 		
 		
 		this.BIGHAND.transform.eulerAngles = new Vector3(0f, 0f, this.time);
-		this.BIGHAND.transform.position = new Vector3(this.transform.position.x + Mathf.Cos((this.time + 90f)*0.0174532924f)*0.8f*this.transform.localScale.x, this.transform.position.y + Mathf.Sin((this.time + 90f)*0.0174532924f)*0.8f*this.transform.localScale.x, this.transform.position.z - (0.4f*this.transform.localScale.x));
+		this.BIGHAND.transform.position = new Vector3(this.transform.position.x + Mathf.Cos((this.time + 90f)*Mathf.Deg2Rad)*0.8f*this.transform.localScale.x, this.transform.position.y + Mathf.Sin((this.time + 90f)*Mathf.Deg2Rad)*0.8f*this.transform.localScale.x, this.transform.position.z - (0.4f*this.transform.localScale.x));
 		this.BIGHAND.transform.localScale = new Vector3(this.scalefinal*0.7f, this.scalefinal*0.7f, this.scalefinal*0.7f);
 		
 		if (this.time < 0f) {

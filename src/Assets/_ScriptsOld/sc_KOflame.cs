@@ -19,7 +19,7 @@ public class sc_KOflame : MonoBehaviour
 		this.speed = 3.5f;
 		Vector3 pos = this.transform.position;
 		this.angle = Mathf.Atan2(- pos.y, - pos.x);
-		this.transform.eulerAngles = new Vector3(0f, 0f, this.angle*57.29578f);
+		this.transform.eulerAngles = new Vector3(0f, 0f, this.angle*Mathf.Rad2Deg);
 	}
 	
 	private void  FixedUpdate ()

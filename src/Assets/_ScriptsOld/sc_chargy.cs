@@ -31,10 +31,10 @@ public class sc_chargy : MonoBehaviour
 			if (this.loop > 1f) {
 				this.loop = 0f;
 				for (int a = 0; a < 6; a++) {
-					float dustAngle = Random.Range(0f, 6.28318548f);
+					float dustAngle = Random.Range(0f, QMath.pi2);
 					float dustDist = Random.Range(2.3f, 9f);
 					Vector3 dustPos = this.transform.position + (new Vector3(0f, 0f, - 0.3f)) + (new Vector3(Mathf.Sin(dustAngle)*dustDist, Mathf.Cos(dustAngle)*dustDist, 0f));
-					glob.MakeDust(glob.FX_Charge2, dustPos, 1f, - 0.1f, 0.8f, 0f, 999f, - 1f, 0f, dustAngle*57.29578f, (dustAngle*57.29578f) + 90f, 0f, - 0.07f*dustDist);
+					glob.MakeDust(glob.FX_Charge2, dustPos, 1f, - 0.1f, 0.8f, 0f, 999f, - 1f, 0f, dustAngle*Mathf.Rad2Deg, (dustAngle*Mathf.Rad2Deg) + 90f, 0f, - 0.07f*dustDist);
 				}
 			}
 			if (this.loop2 > 3f) {

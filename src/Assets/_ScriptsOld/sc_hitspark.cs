@@ -23,7 +23,7 @@ public class sc_hitspark : MonoBehaviour
 	
 	private void  Update ()
 	{
-		this.transform.position = new Vector3(this.transform.position.x + (Mathf.Cos(0.0174532924f*this.angle)*this.speed*glob.gamespeed), this.transform.position.y + (Mathf.Sin(0.0174532924f*this.angle)*this.speed*glob.gamespeed), 0f);
+		this.transform.position = new Vector3(this.transform.position.x + (Mathf.Cos(Mathf.Deg2Rad*this.angle)*this.speed*glob.gamespeed), this.transform.position.y + (Mathf.Sin(Mathf.Deg2Rad*this.angle)*this.speed*glob.gamespeed), 0f);
 		this.transform.localScale = new Vector3(0.5f, this.scale, 1f);
 		this.scale -= glob.gamespeed*0.2f;
 		if (this.scale < 0f) {

@@ -38,7 +38,7 @@ public class sc_reiPH : MonoBehaviour
 			if (oldx > newx) {
 				this.face = - 1;
 			}
-			this.transform.eulerAngles = new Vector3(- this.rot*57.29578f, 90f, 0f);
+			this.transform.eulerAngles = new Vector3(- this.rot*Mathf.Rad2Deg, 90f, 0f);
 			this.life -= glob.gamespeed;
 			if (this.life < 0f) {
 				UnityEngine.Object.Destroy(gameObject);

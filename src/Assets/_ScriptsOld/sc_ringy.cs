@@ -51,7 +51,7 @@ public class sc_ringy : MonoBehaviour
 		this.transform.position += new Vector3(0f, glob.gamespeed*0.1f, 0f);
 		this.rot += glob.gamespeed*0.1f;
 		for (int i = 0; i < this.parts; i++) {
-			float step = 0.0174532924f*i/this.parts*360f;
+			float step = Mathf.Deg2Rad*i/this.parts*360f;
 			float sinv = Mathf.Sin(step)*2f;
 			float cosv = Mathf.Cos(step)*2f;
 			if (sinv > 1f) {

@@ -465,7 +465,7 @@ public class sc_bullet : MonoBehaviour
 		
 		if(Htarg != SampleVector)
 		{
-			direction = glob.AngleLoopToTarget(direction, -90 - 57.29578f * Mathf.Atan2(h.x - Htarg.x, h.y - Htarg.y), home);
+			direction = glob.AngleLoopToTarget(direction, -90 - Mathf.Rad2Deg * Mathf.Atan2(h.x - Htarg.x, h.y - Htarg.y), home);
 		}
 	}
 	
@@ -488,8 +488,8 @@ public class sc_bullet : MonoBehaviour
 		}
 		
 		transform.position =
-		new Vector3(transform.position.x + Mathf.Cos(0.017453292f * direction) * bulletspeed,
-		transform.position.y + Mathf.Sin(0.017453292f * direction) * bulletspeed,
+		new Vector3(transform.position.x + Mathf.Cos(Mathf.Deg2Rad * direction) * bulletspeed,
+		transform.position.y + Mathf.Sin(Mathf.Deg2Rad * direction) * bulletspeed,
 		transform.position.z);
 		
 		MyMod.transform.position =
@@ -519,7 +519,7 @@ public class sc_bullet : MonoBehaviour
 		
 		//------wall stuff---------
 		
-		float dist = glob.GetDistFromRay(transform.position, new Vector3(Mathf.Cos(0.017453292f * direction), Mathf.Sin(0.017453292f * direction), 0));
+		float dist = glob.GetDistFromRay(transform.position, new Vector3(Mathf.Cos(Mathf.Deg2Rad * direction), Mathf.Sin(Mathf.Deg2Rad * direction), 0));
 		
 		if(dist <= bulletspeed)
 		{
@@ -539,8 +539,8 @@ public class sc_bullet : MonoBehaviour
 		}
 		
 		transform.position =
-		new Vector3(transform.position.x + Mathf.Cos(0.017453292f * direction) * bulletspeed,
-		transform.position.y + Mathf.Sin(0.017453292f * direction) * bulletspeed,
+		new Vector3(transform.position.x + Mathf.Cos(Mathf.Deg2Rad * direction) * bulletspeed,
+		transform.position.y + Mathf.Sin(Mathf.Deg2Rad * direction) * bulletspeed,
 		transform.position.z);
 		
 		MyMod.transform.position =
@@ -555,7 +555,7 @@ public class sc_bullet : MonoBehaviour
 		
 		//------wall stuff---------
 		
-		float dist = glob.GetDistFromRay(transform.position, new Vector3(Mathf.Cos(0.017453292f * direction), Mathf.Sin(0.017453292f * direction), 0));
+		float dist = glob.GetDistFromRay(transform.position, new Vector3(Mathf.Cos(Mathf.Deg2Rad * direction), Mathf.Sin(Mathf.Deg2Rad * direction), 0));
 		
 		if(dist <= bulletspeed && activated == false)
 		{
@@ -603,8 +603,8 @@ public class sc_bullet : MonoBehaviour
 				
 				transform.position =
 				new Vector3(
-				transform.position.x + Mathf.Cos(0.017453292f * direction) * -bulletspeed,
-				transform.position.y + Mathf.Sin(0.017453292f * direction) * -bulletspeed,
+				transform.position.x + Mathf.Cos(Mathf.Deg2Rad * direction) * -bulletspeed,
+				transform.position.y + Mathf.Sin(Mathf.Deg2Rad * direction) * -bulletspeed,
 				transform.position.z);
 				
 				traillength -= speed * glob.gamespeed * timedrain * 2;
@@ -665,8 +665,8 @@ public class sc_bullet : MonoBehaviour
 
 		//move forward
 		transform.position =
-		new Vector3(transform.position.x + Mathf.Cos(0.017453292f * direction) * bulletspeed,
-		transform.position.y + Mathf.Sin(0.017453292f * direction) * bulletspeed,
+		new Vector3(transform.position.x + Mathf.Cos(Mathf.Deg2Rad * direction) * bulletspeed,
+		transform.position.y + Mathf.Sin(Mathf.Deg2Rad * direction) * bulletspeed,
 		transform.position.z);
 
 		//move model based on position set
@@ -686,7 +686,7 @@ public class sc_bullet : MonoBehaviour
 
 		//------wall stuff---------
 
-		float dist = glob.GetDistFromRay(transform.position, new Vector3(Mathf.Cos(0.017453292f * direction), Mathf.Sin(0.017453292f * direction), 0));
+		float dist = glob.GetDistFromRay(transform.position, new Vector3(Mathf.Cos(Mathf.Deg2Rad * direction), Mathf.Sin(Mathf.Deg2Rad * direction), 0));
 
 		if(dist <= bulletspeed && activated == false)
 		{
@@ -1006,11 +1006,11 @@ public class sc_bullet : MonoBehaviour
 					A += 360;
 				}
 			}
-			A = glob.ConnectLoop(A, (57.29578f * w.di_angle), DIspan);
+			A = glob.ConnectLoop(A, (Mathf.Rad2Deg * w.di_angle), DIspan);
 		}
 		
-		w.yspeedbump = Mathf.Sin(0.017453292f * A) * (launch_base + launch_multiplyer * w.damage_percent);
-		w.xspeedbump = Mathf.Cos(0.017453292f * A) * (launch_base + launch_multiplyer * w.damage_percent);
+		w.yspeedbump = Mathf.Sin(Mathf.Deg2Rad * A) * (launch_base + launch_multiplyer * w.damage_percent);
+		w.xspeedbump = Mathf.Cos(Mathf.Deg2Rad * A) * (launch_base + launch_multiplyer * w.damage_percent);
 
 		//-----
 

@@ -32,7 +32,7 @@ public class AngledSlashEffect : MonoBehaviour
 	
 	void FixedUpdate ()
 	{
-		Vector3 v = new Vector3(transform.position.x + Mathf.Cos(0.017453292f * rotz) * speed * glob.gamespeed, transform.position.y + Mathf.Sin(0.017453292f * rotz * -face) * speed * glob.gamespeed,0);
+		Vector3 v = new Vector3(transform.position.x + Mathf.Cos(Mathf.Deg2Rad * rotz) * speed * glob.gamespeed, transform.position.y + Mathf.Sin(Mathf.Deg2Rad * rotz * -face) * speed * glob.gamespeed,0);
 		transform.position = v;
 		
 		renderer.material.color = new Color(100f,100f,100f,alpha);
