@@ -212,7 +212,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 			}
 			
 			else if (ANI == 64){ // far from the center
-				SetAttack(1f,0f,20f,1f,0f,2f, 0.01f,0.01f, "SFX/slash/slash6",5,Sang(UnityEngine.Random.Range(60, 120)), 0, 1, 0, 0f, 0, 0f , 0, 0f, 1f, 70);
+				SetAttack(1f,0f,20f,1f,0f,2f, 0.01f,0.01f, "SFX/slash/slash6",5,Sang(Random.Range(60, 120)), 0, 1, 0, 0f, 0, 0f , 0, 0f, 1f, 70);
 			}
 			
 			else if (ANI == 65){
@@ -236,7 +236,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 			}
 
 			else if (ANI == 72 && VARS.frame<7200+1+17 ){
-				SetAttack (6f,0f,20f,7f,5f,5f,0.05f,0f, "SFX/slash/slash3",5,Sang(75+UnityEngine.Random.Range(-15,15)), 0, 1, 0, 0f , 1, 0f , 0, 0f , 1f, 70);
+				SetAttack (6f,0f,20f,7f,5f,5f,0.05f,0f, "SFX/slash/slash3",5,Sang(75+Random.Range(-15,15)), 0, 1, 0, 0f , 1, 0f , 0, 0f , 1f, 70);
 			}
 
 			else if (ANI == 72){
@@ -288,10 +288,10 @@ public partial class CharacterBehavoir : MonoBehaviour {
 				SetAttack (9f,150f,20f,5f,8f,12f,.14f,.14f, "SFX/bam1",3,0f, 0, 10, 0, 0f, 1, 0f, 0, 0f , 1f, 70);
 			}
 			else if ((ANI == 103 && VARS.frame<10300+1+49) || (ANI == 104 && VARS.frame<10400+1+49) ){
-				SetAttack (4f,77f,10f,1f,8f,7f,.01f,.01f, "SFX/slash/slash9",5,Sang(UnityEngine.Random.Range(0,360)), 0, 1, 0, 0f , 0, 0f , 0, 0f , 0.7f, 70);
+				SetAttack (4f,77f,10f,1f,8f,7f,.01f,.01f, "SFX/slash/slash9",5,Sang(Random.Range(0,360)), 0, 1, 0, 0f , 0, 0f , 0, 0f , 0.7f, 70);
 			}
 			else if (ANI == 103 || ANI == 104){
-				SetAttack (4f,90f,10f,6f,13f,12f,.03f,.015f, "SFX/slash/slash10",5,Sang(UnityEngine.Random.Range(0,360)), 0, 1, 0, 0f , 0, 0f , 0, 0f , 0.7f, 70);
+				SetAttack (4f,90f,10f,6f,13f,12f,.03f,.015f, "SFX/slash/slash10",5,Sang(Random.Range(0,360)), 0, 1, 0, 0f , 0, 0f , 0, 0f , 0.7f, 70);
 			}
 			else if (ANI == 105){// p down beam (haha) close to origin
 				SetAttack (1.4f,0f,10f,2f,15f,7f,.02f ,.02f, "SFX/cut1", 0,0f, 0, 6, 0, 0f, 1, 0f , 0, 0f, 1.1f, 70);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Linq;
 
 public partial class CharacterBehavoir : MonoBehaviour {
 

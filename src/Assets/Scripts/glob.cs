@@ -677,7 +677,7 @@ public static float FrameAnimate (float current_frame, float frame_speed, float 
 		if (frame_goto == -1.0f)
 		{
 			// Random Idle
-			float RND = UnityEngine.Random.value;
+			float RND = Random.value;
 
 			if (RND < 0.8)
 			{

@@ -1,11 +1,10 @@
-using System;
 using UnityEngine;
 
 public class ClockSprite : MonoBehaviour
 {
-	private UnityEngine.GameObject BIGHAND;
+	private GameObject BIGHAND;
 	
-	private UnityEngine.GameObject LITTLEHAND;
+	private GameObject LITTLEHAND;
 	
 	private float time;
 	
@@ -44,8 +43,8 @@ public class ClockSprite : MonoBehaviour
 	private void  Start ()
 	{
 		this.transform.localScale = Vector3.zero;
-		this.BIGHAND = UnityEngine.Object.Instantiate(Resources.Load("Objects/effects/clockbighand"), this.transform.position, this.transform.rotation) as UnityEngine.GameObject;
-		this.LITTLEHAND = UnityEngine.Object.Instantiate(Resources.Load("Objects/effects/clocklittlehand"), this.transform.position, this.transform.rotation) as UnityEngine.GameObject;
+		this.BIGHAND = Object.Instantiate(Resources.Load("Objects/effects/clockbighand"), this.transform.position, this.transform.rotation) as GameObject;
+		this.LITTLEHAND = Object.Instantiate(Resources.Load("Objects/effects/clocklittlehand"), this.transform.position, this.transform.rotation) as GameObject;
 		if (glob.clock_type == 1) {
 			this.time = 180f;
 			this.timespeed = 0.2f;
@@ -128,9 +127,9 @@ public class ClockSprite : MonoBehaviour
 		}
 		
 		if (this.scale <= 0f) {
-			UnityEngine.Object.Destroy(this.BIGHAND);
-			UnityEngine.Object.Destroy(this.LITTLEHAND);
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(this.BIGHAND);
+			Object.Destroy(this.LITTLEHAND);
+			Object.Destroy(gameObject);
 		}
 	}
 }

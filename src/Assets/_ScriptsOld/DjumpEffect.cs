@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class DjumpEffect : MonoBehaviour
@@ -30,7 +29,7 @@ public class DjumpEffect : MonoBehaviour
 		this.scale += this.growth*glob.gamespeed;
 		this.dothething();
 		if (this.alpha <= 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 	

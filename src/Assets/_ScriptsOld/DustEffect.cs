@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class DustEffect : MonoBehaviour
@@ -52,7 +51,7 @@ public class DustEffect : MonoBehaviour
 		this.scale += this.scalespeed*glob.gamespeed;
 		this.life -= glob.gamespeed;
 		if (this.alpha < 0f || this.scale < 0f || this.life < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 	

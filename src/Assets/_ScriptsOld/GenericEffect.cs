@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class GenericEffect : MonoBehaviour
@@ -47,7 +46,7 @@ public class GenericEffect : MonoBehaviour
 		this.dothething();
 		this.life -= glob.gamespeed;
 		if (this.alpha <= 0f || this.life < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 	

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class OfudaFade : MonoBehaviour
@@ -48,7 +47,7 @@ public class OfudaFade : MonoBehaviour
 		this.transform.localScale = new Vector3(this.scale, this.scale, this.scale);
 		this.transform.eulerAngles = new Vector3(0f, 0f, this.r);
 		if (this.alpha < 0f || this.scale < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

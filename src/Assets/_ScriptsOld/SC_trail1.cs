@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class SC_trail1 : MonoBehaviour
@@ -30,7 +29,7 @@ public class SC_trail1 : MonoBehaviour
 			this.transform.localScale -= new Vector3(this.shrinkspeed*glob.gamespeed*2f, 0f, 0f);
 		}
 		if (this.transform.localScale.x < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

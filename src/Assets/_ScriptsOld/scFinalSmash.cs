@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class scFinalSmash : MonoBehaviour
@@ -57,7 +56,7 @@ public class scFinalSmash : MonoBehaviour
 			this.life -= glob.gamespeed;
 		}
 		if (this.alpha < 0f || this.scale < 0f || this.life < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 	

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class sc_KOflame : MonoBehaviour
@@ -27,7 +26,7 @@ public class sc_KOflame : MonoBehaviour
 		this.transform.position = new Vector3(this.transform.position.x + (Mathf.Cos(this.angle)*this.speed*glob.gamespeed), this.transform.position.y + (Mathf.Sin(this.angle)*this.speed*glob.gamespeed), this.transform.position.z);
 		this.life -= glob.gamespeed;
 		if (this.life < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

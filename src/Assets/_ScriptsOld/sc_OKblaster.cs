@@ -59,20 +59,20 @@ public class sc_OKblaster : MonoBehaviour
 			for (int i = 0; i < 3; i++) {
 				float x = this.transform.position.x + Random.Range(- 0.5f, 0.5f);
 				float y = this.transform.position.y + Random.Range(- 0.5f, 0.5f);
-				GameObject flame = UnityEngine.Object.Instantiate(glob.OBKOFLAME, new Vector3(x, y, 0.5f), Quaternion.identity) as GameObject;
+				GameObject flame = Object.Instantiate(glob.OBKOFLAME, new Vector3(x, y, 0.5f), Quaternion.identity) as GameObject;
 				flame.renderer.material.color = new Color(1f, 1f, 1f, 1f);
 				flame.transform.localScale = new Vector3(4.9f, 2.5f, 1f);
-				flame = UnityEngine.Object.Instantiate(glob.OBKOFLAME, new Vector3(x, y, 0.6f), Quaternion.identity) as GameObject;
+				flame = Object.Instantiate(glob.OBKOFLAME, new Vector3(x, y, 0.6f), Quaternion.identity) as GameObject;
 				flame.renderer.material.color = new Color(midR, midG, midB, 0.7f);
 				x = this.transform.position.x + Random.Range(- 0.8f, 0.8f);
 				y = this.transform.position.y + Random.Range(- 0.8f, 0.8f);
-				flame = UnityEngine.Object.Instantiate(glob.OBKOFLAME, new Vector3(x, y, 0.7f), Quaternion.identity) as GameObject;
+				flame = Object.Instantiate(glob.OBKOFLAME, new Vector3(x, y, 0.7f), Quaternion.identity) as GameObject;
 				flame.renderer.material.color = new Color(outerR, outerG, outerB, 0.7f);
 				flame.transform.localScale = new Vector3(8.400001f, 6f, 1f);
 			}
 			this.life -= glob.gamespeed;
 			if (this.life < 0f) {
-				UnityEngine.Object.Destroy(gameObject);
+				Object.Destroy(gameObject);
 			}
 		} else {
 			this.timer += glob.gamespeed;

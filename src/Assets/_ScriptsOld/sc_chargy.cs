@@ -58,7 +58,7 @@ public class sc_chargy : MonoBehaviour
 				this.alpha -= glob.gamespeed*0.1f;
 			}
 			if (this.alpha < 0f) {
-				UnityEngine.Object.Destroy(gameObject);
+				Object.Destroy(gameObject);
 			}
 		}
 	}

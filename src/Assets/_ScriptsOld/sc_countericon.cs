@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class sc_countericon : MonoBehaviour
@@ -14,7 +13,7 @@ public class sc_countericon : MonoBehaviour
 	{
 		this.life -= glob.gamespeed;
 		if (this.life <= 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

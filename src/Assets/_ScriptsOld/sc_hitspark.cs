@@ -27,7 +27,7 @@ public class sc_hitspark : MonoBehaviour
 		this.transform.localScale = new Vector3(0.5f, this.scale, 1f);
 		this.scale -= glob.gamespeed*0.2f;
 		if (this.scale < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

@@ -28,7 +28,7 @@ public class sc_jolt : MonoBehaviour
 		this.l -= glob.gamespeed;
 		this.transform.eulerAngles = new Vector3(0f, 0f, this.r);
 		if (this.l <= 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

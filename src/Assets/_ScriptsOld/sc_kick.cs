@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class sc_kick : MonoBehaviour
@@ -36,7 +35,7 @@ public class sc_kick : MonoBehaviour
 		this.animation[glob.t].time = this.frame*glob.f;
 		this.transform.position = this.master.transform.position;
 		if (this.frame > 35f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

@@ -25,7 +25,7 @@ public class sc_powerpellet : MonoBehaviour
 		this.speed = glob.ScrConnect(this.speed, 0f, 0.016f);
 		this.life -= glob.gamespeed;
 		if (this.life < 0f) {
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class sc_reiPH : MonoBehaviour
@@ -41,7 +40,7 @@ public class sc_reiPH : MonoBehaviour
 			this.transform.eulerAngles = new Vector3(- this.rot*Mathf.Rad2Deg, 90f, 0f);
 			this.life -= glob.gamespeed;
 			if (this.life < 0f) {
-				UnityEngine.Object.Destroy(gameObject);
+				Object.Destroy(gameObject);
 			}
 			GameObject[] players = GameObject.FindGameObjectsWithTag("PLAYERS");
 			foreach (GameObject player in players) {
@@ -49,7 +48,7 @@ public class sc_reiPH : MonoBehaviour
 				if (p.NOf_fire_team != this.teamID && p.lifestate > - 1 && p != this.master) {
 					var hr = p.bullet_hb_r;
 					if (glob.PointDistance(this.transform.position.x, this.transform.position.y, p.bullet_hb_x, p.bullet_hb_y) < 1f + hr) {
-						UnityEngine.Object.Instantiate(glob.OBHITWAM1, this.transform.position, Quaternion.identity);
+						Object.Instantiate(glob.OBHITWAM1, this.transform.position, Quaternion.identity);
 						if (p.is_struck <= 0f) {
 							p.struck_point = this.transform.position;
 							p.is_struck = 2f;
@@ -61,7 +60,7 @@ public class sc_reiPH : MonoBehaviour
 						p.damage_frame_speed = 1f;
 						p.face = - this.face;
 						p.frame = AllCameras.frame_damage_start[1];
-						UnityEngine.Object.Destroy(gameObject);
+						Object.Destroy(gameObject);
 					}
 				}
 			}

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class sc_ringy : MonoBehaviour
@@ -32,7 +31,7 @@ public class sc_ringy : MonoBehaviour
 	{
 		this.spark = new GameObject[this.parts + 1];
 		for (int i = 0; i < this.parts; i++) {
-			this.spark[i] = UnityEngine.Object.Instantiate(glob.OBREIMU_SPARK, this.transform.position, Quaternion.identity) as GameObject;
+			this.spark[i] = Object.Instantiate(glob.OBREIMU_SPARK, this.transform.position, Quaternion.identity) as GameObject;
 		}
 	}
 	
@@ -46,7 +45,7 @@ public class sc_ringy : MonoBehaviour
 			}
 			this.pulse = 0f;
 			glob.FXrotspeed = this.rot;
-			UnityEngine.Object.Instantiate(glob.OBRINGY_PULSE, this.transform.position, Quaternion.identity);
+			Object.Instantiate(glob.OBRINGY_PULSE, this.transform.position, Quaternion.identity);
 		}
 		this.transform.position += new Vector3(0f, glob.gamespeed*0.1f, 0f);
 		this.rot += glob.gamespeed*0.1f;
@@ -73,9 +72,9 @@ public class sc_ringy : MonoBehaviour
 		this.life -= glob.gamespeed;
 		if (this.life < 0f) {
 			for (int i = 0; i < this.parts; i++) {
-				UnityEngine.Object.Destroy(this.spark[i]);
+				Object.Destroy(this.spark[i]);
 			}
-			UnityEngine.Object.Destroy(gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }

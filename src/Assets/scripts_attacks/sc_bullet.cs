@@ -1,6 +1,3 @@
-using System;
-using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public class sc_bullet : MonoBehaviour
@@ -311,7 +308,7 @@ public class sc_bullet : MonoBehaviour
 			{
 				SomeVariable = 0;
 				
-				Instantiate(glob.FX_jolt, transform.position + new Vector3(UnityEngine.Random.Range(-0.3f, 0.3f),UnityEngine.Random.Range(-0.3f, 0.3f),0), Quaternion.identity);
+				Instantiate(glob.FX_jolt, transform.position + new Vector3(Random.Range(-0.3f, 0.3f),Random.Range(-0.3f, 0.3f),0), Quaternion.identity);
 			}
 			
 			Normal();
@@ -382,7 +379,7 @@ public class sc_bullet : MonoBehaviour
 					FX_ = glob.FX_dust4;
 				}
 				
-				glob.MakeDust(FX_, 	transform.position + new Vector3(UnityEngine.Random.Range(-0.2f, 0.2f),UnityEngine.Random.Range(-0.2f, 0.2f),0.4f), 1, -0.1f, 1, -0.05f, 999, 1, 180, 90, UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(-5, 5), 0);
+				glob.MakeDust(FX_, 	transform.position + new Vector3(Random.Range(-0.2f, 0.2f),Random.Range(-0.2f, 0.2f),0.4f), 1, -0.1f, 1, -0.05f, 999, 1, 180, 90, Random.Range(0, 360), Random.Range(-5, 5), 0);
 			}
 			Normal();
 		}
@@ -832,7 +829,7 @@ public class sc_bullet : MonoBehaviour
 	
 	void BulletBlocked(CharVars w)
 	{
-		glob.MakeDust(glob.FX_block, transform.position, 1, -0.1f, 1, 0.3f, 999, face, face * 90 + 90, 90, UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(-5, 5), 0);
+		glob.MakeDust(glob.FX_block, transform.position, 1, -0.1f, 1, 0.3f, 999, face, face * 90 + 90, 90, Random.Range(0, 360), Random.Range(-5, 5), 0);
 
 		glob.PlaySound("SFX/block", transform.position);
 
