@@ -464,7 +464,7 @@ public static float PointDistance ( float x1, float y1, float x2, float y2)
 {
 	float dist;
 			
-	dist = (float)Mathf.Sqrt(sqr(x1-x2)+sqr(y1-y2));
+	dist = Mathf.Sqrt(sqr(x1-x2)+sqr(y1-y2));
 		
 	return dist;
 }

@@ -20,20 +20,20 @@ public class DjumpEffect : MonoBehaviour
 	
 	private void  Start ()
 	{
-		this.dothething();
+		this.Animate();
 	}
 	
 	private void  FixedUpdate ()
 	{
 		this.alpha += this.alphaspeed*glob.gamespeed;
 		this.scale += this.growth*glob.gamespeed;
-		this.dothething();
+		this.Animate();
 		if (this.alpha <= 0f) {
 			Object.Destroy(gameObject);
 		}
 	}
 	
-	private void  dothething ()
+	private void  Animate ()
 	{
 		this.renderer.material.mainTexture = Resources.Load("Models/Characters/Sakuya/MaidTextures/yellow1") as Texture;
 		this.renderer.material.color = new Color(1f, 1f, 1f, this.alpha);

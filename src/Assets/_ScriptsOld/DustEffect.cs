@@ -41,12 +41,12 @@ public class DustEffect : MonoBehaviour
 	
 	private void  Start ()
 	{
-		this.DoStuff();
+		this.Animate();
 	}
 	
 	private void  FixedUpdate ()
 	{
-		this.DoStuff();
+		this.Animate();
 		this.alpha += this.alphaspeed*glob.gamespeed;
 		this.scale += this.scalespeed*glob.gamespeed;
 		this.life -= glob.gamespeed;
@@ -55,7 +55,7 @@ public class DustEffect : MonoBehaviour
 		}
 	}
 	
-	private void  DoStuff ()
+	private void  Animate ()
 	{
 		this.angle += glob.gamespeed*this.anglespeed;
 		this.transform.position += glob.Move(this.rotx, this.roty, glob.gamespeed*this.speed);

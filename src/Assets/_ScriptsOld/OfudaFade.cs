@@ -8,7 +8,7 @@ public class OfudaFade : MonoBehaviour
 	
 	private float scale;
 	
-	private float r;
+	private float rot;
 	
 	private float fade;
 	
@@ -20,7 +20,7 @@ public class OfudaFade : MonoBehaviour
 	{
 		this.alpha = 1f;
 		this.scale = 0.4f;
-		this.r = glob.B_dir;
+		this.rot = glob.B_dir;
 		this.fade = 0.1f;
 		this.shrink = 0.05f;
 		this.face = glob.B_face;
@@ -35,17 +35,17 @@ public class OfudaFade : MonoBehaviour
 		}
 		this.renderer.material.color = new Color(1f, 1f, 1f, this.alpha);
 		this.transform.localScale = new Vector3(this.scale, this.scale, this.scale);
-		this.transform.eulerAngles = new Vector3(0f, 0f, this.r);
+		this.transform.eulerAngles = new Vector3(0f, 0f, this.rot);
 	}
 	
 	private void  Update ()
 	{
 		this.alpha -= glob.gamespeed*this.fade;
 		this.scale -= glob.gamespeed*this.shrink;
-		this.r += this.spin*this.face*glob.gamespeed;
+		this.rot += this.spin*this.face*glob.gamespeed;
 		this.renderer.material.color = new Color(1f, 1f, 1f, this.alpha);
 		this.transform.localScale = new Vector3(this.scale, this.scale, this.scale);
-		this.transform.eulerAngles = new Vector3(0f, 0f, this.r);
+		this.transform.eulerAngles = new Vector3(0f, 0f, this.rot);
 		if (this.alpha < 0f || this.scale < 0f) {
 			Object.Destroy(gameObject);
 		}

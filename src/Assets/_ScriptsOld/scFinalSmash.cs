@@ -44,12 +44,12 @@ public class scFinalSmash : MonoBehaviour
 	
 	private void  Start ()
 	{
-		this.DoStuff();
+		this.Animate();
 	}
 	
 	private void  FixedUpdate ()
 	{
-		this.DoStuff();
+		this.Animate();
 		if (!AllCameras.TIME_IS_FROZEN) {
 			this.alpha += this.alphaspeed*glob.gamespeed;
 			this.scale += this.scalespeed*glob.gamespeed;
@@ -60,7 +60,7 @@ public class scFinalSmash : MonoBehaviour
 		}
 	}
 	
-	private void  DoStuff ()
+	private void  Animate ()
 	{
 		if (!AllCameras.TIME_IS_FROZEN) {
 			this.angle += glob.gamespeed*this.anglespeed;

@@ -6,7 +6,7 @@ public class sc_grabcircle2 : MonoBehaviour
 	
 	private float rotplus;
 	
-	private float s;
+	private float scale;
 	
 	private float timing;
 	
@@ -16,7 +16,7 @@ public class sc_grabcircle2 : MonoBehaviour
 	
 	private void  Start ()
 	{
-		this.s = 1f;
+		this.scale = 1f;
 		this.timing = 60f;
 		this.timeminus = 1f;
 		this.rot = 0f;
@@ -35,9 +35,9 @@ public class sc_grabcircle2 : MonoBehaviour
 		} else {
 			this.timing -= glob.gamespeed*this.timeminus;
 		}
-		this.s = 0.25f + (this.timing*0.01f);
+		this.scale = 0.25f + (this.timing*0.01f);
 		this.rot += this.rotplus*glob.gamespeed;
 		this.transform.eulerAngles = new Vector3(this.rot, - 90f, 90f);
-		this.transform.localScale = new Vector3(this.s, this.s, this.s);
+		this.transform.localScale = new Vector3(this.scale, this.scale, this.scale);
 	}
 }

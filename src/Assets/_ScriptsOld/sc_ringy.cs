@@ -40,8 +40,7 @@ public class sc_ringy : MonoBehaviour
 		this.pulse += glob.gamespeed;
 		if (this.pulse > this.pulse_max) {
 			if (glob.gamespeed > 0f) {
-				Vector3 v3 = this.transform.position;
-				glob.NewBullet(v3.x, this.transform.position.y, 0f, 90f, this.face, "Models/bullets/of4", this.master, 7f, 12, 2, 2f, 3f, 0f);
+				glob.NewBullet(this.transform.position.x, this.transform.position.y, 0f, 90f, this.face, "Models/bullets/of4", this.master, 7f, 12, 2, 2f, 3f, 0f);
 			}
 			this.pulse = 0f;
 			glob.FXrotspeed = this.rot;

@@ -332,11 +332,11 @@ public class pallet : MonoBehaviour
         }
         if (STATUS == 0)
         {
-            change.renderer.material.color = new Color(1f, 1f, 1f, (float)hide);
+            change.renderer.material.color = new Color(1f, 1f, 1f, hide);
         }
         if (STATUS == 1)
         {
-            change.renderer.material.color = new Color(2f, 2f, 2f, (float)hide);
+            change.renderer.material.color = new Color(2f, 2f, 2f, hide);
         }
         if (STATUS == 2)
         {
