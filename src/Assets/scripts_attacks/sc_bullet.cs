@@ -72,9 +72,9 @@ public class sc_bullet : MonoBehaviour
 	float time;
 	
 	Vector3 Htarg = new Vector3(1.11f,2.22f,3.33f);
-	Vector3 SampleVector = new Vector3(1.11f,2.22f,3.33f);
+	Vector3 NoTarget = new Vector3(1.11f,2.22f,3.33f);
 	
-	float SomeVariable = 0;
+	float shot_timer = 0;
 	
 	float can_attack = 1;
 	
@@ -181,7 +181,7 @@ public class sc_bullet : MonoBehaviour
 		teamID = master.NOf_fire_team;
 		
 		
-		SomeVariable = 0;
+		shot_timer = 0;
 		
 		startpos = transform.position;
 		
@@ -189,7 +189,7 @@ public class sc_bullet : MonoBehaviour
 		MyMod =
 		Instantiate(USEMODEL, transform.position, transform.rotation) as GameObject;
 		
-		MyMod.transform.localScale = new Vector3(1.2f, 1.2f, 1.2f); ;
+		MyMod.transform.localScale = new Vector3(1.2f, 1.2f, 1.2f);
 		
 		MyMod.transform.eulerAngles
 		= new Vector3(-direction, 90, face * 90 - 90);
@@ -262,7 +262,7 @@ public class sc_bullet : MonoBehaviour
 		
 		direction += curve * glob.gamespeed * timedrain;
 		
-		SomeVariable += glob.gamespeed * timedrain;
+		shot_timer += glob.gamespeed * timedrain;
 		canhit = true;
 		
 		if(type == 1)//time travel
@@ -280,12 +280,12 @@ public class sc_bullet : MonoBehaviour
 		else if(type == 4)//physical bullet, green knife
 		{
 			
-			if(SomeVariable > 100)
+			if(shot_timer > 100)
 			Normal();
 		}
 		else if(type == -1)//LAST GASP
 		{
-			if(SomeVariable > 15f)
+			if(shot_timer > 15f)
 			Normal();
 		}
 		else if(type == 5)//LAST SPARK
@@ -294,19 +294,19 @@ public class sc_bullet : MonoBehaviour
 		}
 		else if(type == 6)//ciel death knives
 		{
-			if(SomeVariable > 6)
+			if(shot_timer > 6)
 			{
 				glob.NewBullet(transform.position.x, transform.position.y, 0.3f, direction + Mathf.Sin(transform.position.x * 25) * 30, face, "Models/bullets/knifem4", master, 50, 4, 2, r, 3, 0);
-				SomeVariable = 0;
+				shot_timer = 0;
 			}
 			
 			Normal();
 		}
 		else if(type == 8)//lightning bullet
 		{
-			if(SomeVariable > 0.4)
+			if(shot_timer > 0.4)
 			{
-				SomeVariable = 0;
+				shot_timer = 0;
 				
 				Instantiate(glob.FX_jolt, transform.position + new Vector3(Random.Range(-0.3f, 0.3f),Random.Range(-0.3f, 0.3f),0), Quaternion.identity);
 			}
@@ -315,11 +315,11 @@ public class sc_bullet : MonoBehaviour
 		}
 		else if(type == 9)//ofuda home
 		{
-			if(SomeVariable > 1)
+			if(shot_timer > 1)
 			{
 				glob.B_dir = direction;
 				
-				SomeVariable = 0;
+				shot_timer = 0;
 				
 				Instantiate(glob.FX_ofuda_shadow, 	transform.position, transform.rotation);
 			}
@@ -330,14 +330,14 @@ public class sc_bullet : MonoBehaviour
 		}
 		else if(type == 10)//amulet
 		{
-			if(SomeVariable > 6)
+			if(shot_timer > 6)
 			{
 				speed = glob.ScrConnect(speed, 0.3f, 0.15f);
 				
 				glob.B_face = face;
 				glob.B_dir = direction;
 				
-				SomeVariable = 0;
+				shot_timer = 0;
 				
 				Instantiate(glob.FX_amulet_shadow, 	transform.position + new Vector3(0, 0, 0.2f), transform.rotation);
 			}
@@ -361,9 +361,9 @@ public class sc_bullet : MonoBehaviour
 			}
 			
 			
-			if(SomeVariable > 1)
+			if(shot_timer > 1)
 			{
-				SomeVariable = 0;
+				shot_timer = 0;
 				
 				GameObject FX_;
 				if(ZGATE == 0)
@@ -460,7 +460,7 @@ public class sc_bullet : MonoBehaviour
 		
 		Vector3 h = transform.position;
 		
-		if(Htarg != SampleVector)
+		if(Htarg != NoTarget)
 		{
 			direction = glob.AngleLoopToTarget(direction, -90 - Mathf.Rad2Deg * Mathf.Atan2(h.x - Htarg.x, h.y - Htarg.y), home);
 		}
@@ -571,7 +571,7 @@ public class sc_bullet : MonoBehaviour
 			MyMod =
 			Instantiate((GameObject)Resources.Load("Models/bullets/knife2"), transform.position, transform.rotation) as GameObject;
 			
-			MyMod.transform.localScale = new Vector3(1.2f, 1.2f, 1.2f); ;
+			MyMod.transform.localScale = new Vector3(1.2f, 1.2f, 1.2f);
 			
 			MyMod.transform.eulerAngles
 			= new Vector3(-direction, 90, face * 90 - 90);
@@ -710,9 +710,7 @@ public class sc_bullet : MonoBehaviour
 				int other_at = O.attack_priority_power;
 				int my_at = attack_priority_power;
 				
-				Vector3 a = transform.position;
-				
-				if(glob.PointDistance(a.x, transform.position.y, O.transform.position.x, O.transform.position.y) < r + O.r)
+				if(glob.PointDistance(transform.position.x, transform.position.y, O.transform.position.x, O.transform.position.y) < r + O.r)
 				{
 					canhit = false;
 					O.canhit = false;
@@ -745,9 +743,8 @@ public class sc_bullet : MonoBehaviour
 					SIZE *= 2;
 				}
 				
-				Vector3 a = transform.position;
 				//---------------hit
-				if(glob.PointDistance(a.x, transform.position.y, w.bullet_hb_x, w.bullet_hb_y) < r + SIZE && type != 6)
+				if(glob.PointDistance(transform.position.x, transform.position.y, w.bullet_hb_x, w.bullet_hb_y) < r + SIZE && type != 6)
 				{
 					//---------attack code
 					
@@ -1082,7 +1079,7 @@ public class sc_bullet : MonoBehaviour
 	{
 		GameObject[] FindBullets = GameObject.FindGameObjectsWithTag("PLAYERS");
 		
-		Vector3 a = new Vector3(1.11f,2.22f,3.33f);
+		Vector3 target = NoTarget;
 		
 		foreach(GameObject anObject in FindBullets)
 		{
@@ -1094,11 +1091,11 @@ public class sc_bullet : MonoBehaviour
 				if(glob.PointDistance(c.x, c.y, d.x, d.y) < max_home_range)
 				{
 					max_home_range = glob.PointDistance(c.x, c.y, d.x, d.y);
-					a = d;
+					target = d;
 				}
 			}
 		}
 		
-		return a;
+		return target;
 	}
 }
