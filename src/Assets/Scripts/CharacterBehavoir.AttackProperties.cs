@@ -142,11 +142,11 @@ public partial class CharacterBehavoir : MonoBehaviour {
 
 
 		
-		GameObject foo = MyMod.transform.Find(glob.bone_base).gameObject;
-		Vector3 bullet_hb = new Vector3(foo.transform.position.x, foo.transform.position.y, (transform.position.z - 0.25f)); //offsets a little forward from the character so you don't within detect yourself.
+		GameObject base_bone = MyMod.transform.Find(glob.bone_base).gameObject;
+		Vector3 bullet_hb = new Vector3(base_bone.transform.position.x, base_bone.transform.position.y, (transform.position.z - 0.25f)); //offsets a little forward from the character so you don't within detect yourself.
 		VARS.bullet_hb_x = bullet_hb.x;
 		VARS.bullet_hb_y = bullet_hb.y;
-		VARS.bullet_hb_z = foo.transform.position.z;
+		VARS.bullet_hb_z = base_bone.transform.position.z;
 
 		if (glob.draw_hitboxes){
 			GameObject thedraw = Instantiate(glob.OBTESTBALL, bullet_hb, Quaternion.identity) as GameObject;

@@ -203,7 +203,7 @@ public partial class CharacterBehavoir : MonoBehaviour
         }
         else
         {
-            var tmpDist = 999f;
+            var nearest = 999f;
             var nextTarget = transform.position;
             var allChars = GameObject.FindGameObjectsWithTag("PLAYERS");
             var rand = 0;
@@ -213,9 +213,9 @@ public partial class CharacterBehavoir : MonoBehaviour
                 {
                     if (glob.PointDistance(transform.position.x, transform.position.y, b.transform.position.x,
                             b.transform.position.y)
-                        < tmpDist)
+                        < nearest)
                     {
-                        tmpDist = glob.PointDistance(transform.position.x, transform.position.y,
+                        nearest = glob.PointDistance(transform.position.x, transform.position.y,
                             b.transform.position.x, b.transform.position.y);
                         nextTarget = b.transform.position;
                     }

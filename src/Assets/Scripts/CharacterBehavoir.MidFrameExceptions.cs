@@ -611,7 +611,7 @@ public partial class CharacterBehavoir : MonoBehaviour
             {
                 
                     GameObject card = (GameObject)Resources.Load("Objects/effects/card");
-                    for (int temporaryindex = 0; temporaryindex < 5; temporaryindex++)
+                    for (int i = 0; i < 5; i++)
                     {
                         Instantiate(card, transform.position + new Vector3(faceold * 0.3f, 0.4f, 0), Quaternion.identity);
                     }

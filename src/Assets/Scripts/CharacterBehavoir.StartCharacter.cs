@@ -20,7 +20,7 @@ public partial class CharacterBehavoir : MonoBehaviour
 		//action
 		int NotHit=999999;
 		int Basic= 0;
-		int grandbitch= 0;
+		int C0= 0;
 		int C1 = 1;
 		int C2 = 2;
 		int C3 = 3;
@@ -228,12 +228,12 @@ if (character ==-1)  {
 
     //Animations
 
-   	NewAni(180,"Idle 1",1,WU1,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle new Idle needs no timer as IdleNum needs to randomly select, 0 is max number (max number is the highest number)
-   	NewAni(299,"Idle 2",0.8f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle2
-   	NewAni(399,"Idle 3",0.6f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle3
+   	NewAni(180,"Idle 1",1,WU1,noll,1,lifelink,1,Basic,C0,1, 1); //Idle new Idle needs no timer as IdleNum needs to randomly select, 0 is max number (max number is the highest number)
+   	NewAni(299,"Idle 2",0.8f,100,noll,1,lifelink,1,Basic,C0,1, 1); //Idle2
+   	NewAni(399,"Idle 3",0.6f,100,noll,1,lifelink,1,Basic,C0,1, 1); //Idle3
    	
-   	NewAni(405,"Duck Start",0.65f,600,-1,1,lifelink,1,Basic,grandbitch,1, noll); //Idle start duck
-   	NewAni(505,"Duck End",0.65f,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); // Idle end duck
+   	NewAni(405,"Duck Start",0.65f,600,-1,1,lifelink,1,Basic,C0,1, noll); //Idle start duck
+   	NewAni(505,"Duck End",0.65f,100,noll,1,lifelink,1,Basic,C0,1, noll); // Idle end duck
    	NewAni(698,"Duck",1.3f,600,-1,1,lifelink,1,Basic,C3,1, noll); // duck
    	
    	NewAni(705,"Pre Jump",0.8f,crashlink,noll,1,lifelink,1,Basic,C1,1, noll); //pre Jump
@@ -245,12 +245,12 @@ if (character ==-1)  {
    	NewAni(1260,"B Jump2",1.15f,1000,1,1,life,1,Basic,C2,1, 1); //B Jump air
    	
    	
-    NewAni(1315,"Walk Start",1,crashlink2,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk2, these need to be the shortest, as moving sideways on anything but the floor stops the action, and it is moving when it gets to this value
-   	NewAni(1470,"Walk Cycle",(1.8f*walkspeedratio),crashlink2,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk Cycle2
-   	NewAni(1515,"Walk End",1,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk 3?
-   	NewAni(1615,"Walk End2",1,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk 3b?
+    NewAni(1315,"Walk Start",1,crashlink2,noll,1,lifelink,1,Basic,C0,1, noll); //Walk2, these need to be the shortest, as moving sideways on anything but the floor stops the action, and it is moving when it gets to this value
+   	NewAni(1470,"Walk Cycle",(1.8f*walkspeedratio),crashlink2,noll,1,lifelink,1,Basic,C0,1, noll); //Walk Cycle2
+   	NewAni(1515,"Walk End",1,100,noll,1,lifelink,1,Basic,C0,1, noll); //Walk 3?
+   	NewAni(1615,"Walk End2",1,100,noll,1,lifelink,1,Basic,C0,1, noll); //Walk 3b?
    	
-   	NewAni(1723,"Turn Around",1.5f,100,noll,1,lifelink,1,Basic,grandbitch,-1, noll); //Walk Turn
+   	NewAni(1723,"Turn Around",1.5f,100,noll,1,lifelink,1,Basic,C0,-1, noll); //Walk Turn
    	
     NewAni(1813,"Run Start",1.5f,1900,-1,1,life2,1,Basic,C1,1, 1); //Run 1
    	NewAni(1940,"Run Cycle",1.9f*runspeedratio,1900,-1,1,life2,1,Basic,C1,1, 1); //Run 2
@@ -260,15 +260,15 @@ if (character ==-1)  {
    	NewAni(2220,"Turn Stand",1.5f,100,noll,1,lifelink,1,Basic,C1,-1, 1); //run end turn to stand turn
    	NewAni(2320,"Turn Run",1.5f,1922,-1,1,life2,1,Basic,C1,-1, 1); //Turn to run (turning the model around with the doller signs above)
    	
-   	NewAni(2430,"Landing",2.5f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //landing
+   	NewAni(2430,"Landing",2.5f,100,noll,1,lifelink,1,Basic,C0,1, 1); //landing
    	
    	NewAni(2520,"Stand to Air",1, 1000,1,1,life,1,Basic,C2,1, 1); //run to air
    	NewAni(2620,"Run to Air",1, 1000,1,1,life,1,Basic,C2,1, 1); //run to air
    	
-   	NewAni(2730,"Wave Dash",2,100,noll,1,lifelink,1,NotHit,grandbitch,1, 1); //Wave Dash
+   	NewAni(2730,"Wave Dash",2,100,noll,1,lifelink,1,NotHit,C0,1, 1); //Wave Dash
    	NewAni(2816,"Wall Tech",2,1000,1,1,life,9,NotHit,C16,1, 1); //Wall Tech
    	NewAni(2968,"Wall Jump",4,1000,1,1,life,1,Basic,C7,1, 1); //Wall Jump
-   	NewAni(3030,"Wall Bump",1,100,1,1,lifelink,1,Basic,grandbitch,1, noll); //Wall bump
+   	NewAni(3030,"Wall Bump",1,100,1,1,lifelink,1,Basic,C0,1, noll); //Wall bump
    	
    	NewAni(3112,"Flight Start",1,3200,noll,noll,4400,1,Basic,C11,1, 1); //flight start
    	NewAni(3298,"Flight",1,3200,1,noll,4400,1,Basic,C11,1, 1); //flight loop
@@ -617,12 +617,12 @@ if (character ==-1)  {
 
     //Animations
 
-   	NewAni(180,"Idle 1",1,WU1,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle new Idle needs no timer as IdleNum needs to randomly select, 0 is max number (max number is the highest number)
-   	NewAni(299,"Idle 2",0.8f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle2
-   	NewAni(399,"Idle 3",0.6f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle3
+   	NewAni(180,"Idle 1",1,WU1,noll,1,lifelink,1,Basic,C0,1, 1); //Idle new Idle needs no timer as IdleNum needs to randomly select, 0 is max number (max number is the highest number)
+   	NewAni(299,"Idle 2",0.8f,100,noll,1,lifelink,1,Basic,C0,1, 1); //Idle2
+   	NewAni(399,"Idle 3",0.6f,100,noll,1,lifelink,1,Basic,C0,1, 1); //Idle3
    	
-   	NewAni(405,"Duck Start",0.65f,600,-1,1,lifelink,1,Basic,grandbitch,1, noll); //Idle start duck
-   	NewAni(505,"Duck End",0.65f,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); // Idle end duck
+   	NewAni(405,"Duck Start",0.65f,600,-1,1,lifelink,1,Basic,C0,1, noll); //Idle start duck
+   	NewAni(505,"Duck End",0.65f,100,noll,1,lifelink,1,Basic,C0,1, noll); // Idle end duck
    	NewAni(698,"Duck",1.3f,600,-1,1,lifelink,1,Basic,C3,1, noll); // duck
    	
    	NewAni(705,"Pre Jump",0.8f,crashlink,noll,1,lifelink,1,Basic,C1,1, noll); //pre Jump
@@ -634,12 +634,12 @@ if (character ==-1)  {
    	NewAni(1260,"B Jump2",1.15f,1000,1,1,life,1,Basic,C2,1, 1); //B Jump air
    	
    	
-    NewAni(1315,"Walk Start",1,crashlink2,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk2, these need to be the shortest, as moving sideways on anything but the floor stops the action, and it is moving when it gets to this value
-   	NewAni(1470,"Walk Cycle",(1.8f*walkspeedratio),crashlink2,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk Cycle2
-   	NewAni(1515,"Walk End",1,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk 3?
-   	NewAni(1615,"Walk End2",1,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk 3b?
+    NewAni(1315,"Walk Start",1,crashlink2,noll,1,lifelink,1,Basic,C0,1, noll); //Walk2, these need to be the shortest, as moving sideways on anything but the floor stops the action, and it is moving when it gets to this value
+   	NewAni(1470,"Walk Cycle",(1.8f*walkspeedratio),crashlink2,noll,1,lifelink,1,Basic,C0,1, noll); //Walk Cycle2
+   	NewAni(1515,"Walk End",1,100,noll,1,lifelink,1,Basic,C0,1, noll); //Walk 3?
+   	NewAni(1615,"Walk End2",1,100,noll,1,lifelink,1,Basic,C0,1, noll); //Walk 3b?
    	
-   	NewAni(1723,"Turn Around",2,100,noll,1,lifelink,1,Basic,grandbitch,-1, noll); //Walk Turn
+   	NewAni(1723,"Turn Around",2,100,noll,1,lifelink,1,Basic,C0,-1, noll); //Walk Turn
    	
     NewAni(1813,"Run Start",1.5f,1900,-1,1,life2,1,Basic,C1,1, 1); //Run 1
    	NewAni(1940,"Run Cycle",1.9f*runspeedratio,1900,-1,1,life2,1,Basic,C1,1, 1); //Run 2
@@ -649,15 +649,15 @@ if (character ==-1)  {
    	NewAni(2220,"Turn Stand",1.5f,100,noll,1,lifelink,1,Basic,C1,-1, 1); //run end turn to stand turn
    	NewAni(2320,"Turn Run",1.5f,1922,-1,1,life2,1,Basic,C1,-1, 1); //Turn to run (turning the model around with the doller signs above)
    	
-   	NewAni(2430,"Landing",2.5f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //landing
+   	NewAni(2430,"Landing",2.5f,100,noll,1,lifelink,1,Basic,C0,1, 1); //landing
    	
    	NewAni(2520,"Stand to Air",1, 1000,1,1,life,1,Basic,C2,1, 1); //run to air
    	NewAni(2620,"Run to Air",1, 1000,1,1,life,1,Basic,C2,1, 1); //run to air
    	
-   	NewAni(2730,"Wave Dash",2,100,noll,1,lifelink,1,NotHit,grandbitch,1, 1); //Wave Dash
+   	NewAni(2730,"Wave Dash",2,100,noll,1,lifelink,1,NotHit,C0,1, 1); //Wave Dash
    	NewAni(2816,"Wall Tech",2,1000,1,1,life,9,NotHit,C16,1, 1); //Wall Tech
    	NewAni(2968,"Wall Jump",4,1000,1,1,life,1,Basic,C7,1, 1); //Wall Jump
-   	NewAni(3030,"Wall Bump",1,100,1,1,lifelink,1,Basic,grandbitch,1, noll); //Wall bump
+   	NewAni(3030,"Wall Bump",1,100,1,1,lifelink,1,Basic,C0,1, noll); //Wall bump
    	
    	NewAni(3112,"Flight Start",1,3200,noll,noll,4400,1,Basic,C11,1, 1); //flight start
    	NewAni(3299,"Flight",1,3200,1,noll,4400,1,Basic,C11,1, 1); //flight loop
@@ -1009,12 +1009,12 @@ if (character ==1)  {
 
     //Animations
 
-   	NewAni(198,"Idle 1",1,WU1,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle new Idle needs no timer as IdleNum needs to randomly select, 0 is max number (max number is the highest number)
-   	NewAni(298,"Idle 2",0.8f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle2
-   	NewAni(398,"Idle 3",0.6f,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //Idle3
+   	NewAni(198,"Idle 1",1,WU1,noll,1,lifelink,1,Basic,C0,1, 1); //Idle new Idle needs no timer as IdleNum needs to randomly select, 0 is max number (max number is the highest number)
+   	NewAni(298,"Idle 2",0.8f,100,noll,1,lifelink,1,Basic,C0,1, 1); //Idle2
+   	NewAni(398,"Idle 3",0.6f,100,noll,1,lifelink,1,Basic,C0,1, 1); //Idle3
    	
-   	NewAni(405,"Duck Start",0.65f,600,-1,1,lifelink,1,Basic,grandbitch,1, noll); //Idle start duck
-   	NewAni(505,"Duck End",0.65f,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); // Idle end duck
+   	NewAni(405,"Duck Start",0.65f,600,-1,1,lifelink,1,Basic,C0,1, noll); //Idle start duck
+   	NewAni(505,"Duck End",0.65f,100,noll,1,lifelink,1,Basic,C0,1, noll); // Idle end duck
    	NewAni(698,"Duck",1.3f,600,-1,1,lifelink,1,Basic,C3,1, noll); // duck
    	
    	NewAni(705,"Pre Jump",0.8f,crashlink,noll,1,lifelink,1,Basic,C1,1, noll); //pre Jump
@@ -1026,12 +1026,12 @@ if (character ==1)  {
    	NewAni(1250,"B Jump2",1.2f,1000,1,1,life,1,Basic,C2,1, 1); //B Jump air
    	
    	
-    NewAni(1310,"Walk Start",2.4f,1410,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk2, these need to be the shortest, as moving sideways on anything but the floor stops the action, and it is moving when it gets to this value
-   	NewAni(1473,"Walk Cycle",(2.4f*walkspeedratio),crashlink2,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk Cycle2
-   	NewAni(1515,"Walk End",2,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk 3?
-   	NewAni(1615,"Walk End2",2,100,noll,1,lifelink,1,Basic,grandbitch,1, noll); //Walk 3b?
+    NewAni(1310,"Walk Start",2.4f,1410,noll,1,lifelink,1,Basic,C0,1, noll); //Walk2, these need to be the shortest, as moving sideways on anything but the floor stops the action, and it is moving when it gets to this value
+   	NewAni(1473,"Walk Cycle",(2.4f*walkspeedratio),crashlink2,noll,1,lifelink,1,Basic,C0,1, noll); //Walk Cycle2
+   	NewAni(1515,"Walk End",2,100,noll,1,lifelink,1,Basic,C0,1, noll); //Walk 3?
+   	NewAni(1615,"Walk End2",2,100,noll,1,lifelink,1,Basic,C0,1, noll); //Walk 3b?
    	
-   	NewAni(1723,"Turn Around",1.5f,100,noll,1,lifelink,1,Basic,grandbitch,-1, noll); //Walk Turn
+   	NewAni(1723,"Turn Around",1.5f,100,noll,1,lifelink,1,Basic,C0,-1, noll); //Walk Turn
    	
     NewAni(1813,"Run Start",2.5f,1900,-1,1,life2,1,Basic,C1,1, 1); //Run 1
    	NewAni(1980,"Run Cycle",3.5f*runspeedratio,1900,-1,1,life2,1,Basic,C1,1, 1); //Run 2
@@ -1041,15 +1041,15 @@ if (character ==1)  {
    	NewAni(2220,"Turn Stand",1.5f,100,noll,1,lifelink,1,Basic,C1,-1, 1); //run end turn to stand turn
    	NewAni(2320,"Turn Run",1.5f,1900,-1,1,life2,1,Basic,C1,-1, 1); //Turn Run
    	
-   	NewAni(2430,"Landing",2,100,noll,1,lifelink,1,Basic,grandbitch,1, 1); //landing
+   	NewAni(2430,"Landing",2,100,noll,1,lifelink,1,Basic,C0,1, 1); //landing
    	
    	NewAni(2530,"Stand to Air",2, 1000,1,1,life,1,Basic,C2,1, 1); //run to air
    	NewAni(2630,"Run to Air",1.5f, 1000,1,1,life,1,Basic,C2,1, 1); //run to air
    	
-   	NewAni(2720,"Wave Dash",1,100,noll,1,lifelink,1,NotHit,grandbitch,1, 1); //Wave Dash
+   	NewAni(2720,"Wave Dash",1,100,noll,1,lifelink,1,NotHit,C0,1, 1); //Wave Dash
    	NewAni(2816,"Wall Tech",2,1000,1,1,life,9,NotHit,C16,1, 1); //Wall Tech
    	NewAni(2968,"Wall Jump",4,1000,1,1,life,1,Basic,C7,1, 1); //Wall Jump
-   	NewAni(3019,"Wall Bump",1,100,1,1,lifelink,1,Basic,grandbitch,1, noll); //Wall bump
+   	NewAni(3019,"Wall Bump",1,100,1,1,lifelink,1,Basic,C0,1, noll); //Wall bump
    	
    	
    	NewAni(3130,"Flight Start",2,3200,noll,noll,4400,1,Basic,C11,1, 1); //flight start

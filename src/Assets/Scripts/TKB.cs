@@ -1,4 +1,4 @@
-// The movement types that StartCharacter fills with NewMovementType and that NewAni's movement argument picks (grandbitch = 0, C1..C17).
+// The movement types that StartCharacter fills with NewMovementType and that NewAni's movement argument picks (C0..C17).
 public static class TKB
 {
 	public const int Walk = 0;

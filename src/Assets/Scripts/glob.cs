@@ -486,8 +486,7 @@ public static void PlaySound (string sfx, Vector3 POS)
 {
 	
 	sound_file = sfx;
-	GameObject OBSOUND2;
-	OBSOUND2 = Instantiate(OBSOUND, POS, Quaternion.identity) as GameObject;
+	Instantiate(OBSOUND, POS, Quaternion.identity);
 	
 }
 
@@ -586,33 +585,32 @@ float final_angleZ, final_angleA, final_angleD;
 	final_angleA = target_value;
 	final_angleZ = final_angleA - 360;
 	final_angleD = final_angleA + 360;
-float nn = angle;
-float nnn = Mathf.Abs(final_angleZ - final_angleB);
-float nnnn = Mathf.Abs(final_angleA - final_angleB);
-float nnnnn = Mathf.Abs(final_angleD - final_angleB);
+float distZ = Mathf.Abs(final_angleZ - final_angleB);
+float distA = Mathf.Abs(final_angleA - final_angleB);
+float distD = Mathf.Abs(final_angleD - final_angleB);
 
 
    
-    if ( Mathf.Min (nnn,nnnn,nnnnn) == nnn )
+    if ( Mathf.Min (distZ,distA,distD) == distZ )
     {
         final_angleA = final_angleZ;
     }
-    else if ( Mathf.Min (nnn,nnnn,nnnnn) == nnnnn)
+    else if ( Mathf.Min (distZ,distA,distD) == distD)
     {
         final_angleA = final_angleD;
     }
     
     
-    if(Mathf.Abs(final_angleA - final_angleB) < nn)
+    if(Mathf.Abs(final_angleA - final_angleB) < angle)
         {
             final_angleB = final_angleA;
         }
     else if (final_angleB < final_angleA)
         {
-            final_angleB+= nn*gamespeed;
+            final_angleB+= angle*gamespeed;
         }
     else if (final_angleB > final_angleA)
-        final_angleB-= nn*gamespeed;
+        final_angleB-= angle*gamespeed;
 
 
     return final_angleB;
