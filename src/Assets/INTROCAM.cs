@@ -5,14 +5,14 @@ public class INTROCAM : MonoBehaviour {
 	float life = 0;
 
 	void Start () {
-		rye();
+		ShowFeatures();
 	}
 
 	void FixedUpdate () {
-		rye();
+		ShowFeatures();
 	}
 
-	void rye () {
+	void ShowFeatures () {
 
 		life += glob.gamespeed*0.3f;
 

@@ -41,19 +41,19 @@ public class AllCameras : MonoBehaviour {
 	{
         //Name the song:
         int rand = Random.Range(0, 100);
-        if (rand < 15) { wiii = "Music/ChiTe"; }
-        else if (rand < 30) { wiii = "Music/FloNi"; }
-        else if (rand < 45) { wiii = "Music/KomCa"; }
-        else if (rand < 60) { wiii = "Music/PriTh"; }
-        else if (rand < 75) { wiii = "Music/ReiMi"; }
-        else if (rand < 90) { wiii = "Music/MisLa"; }
-        else { wiii = "Music/start"; }
+        if (rand < 15) { sound_file = "Music/ChiTe"; }
+        else if (rand < 30) { sound_file = "Music/FloNi"; }
+        else if (rand < 45) { sound_file = "Music/KomCa"; }
+        else if (rand < 60) { sound_file = "Music/PriTh"; }
+        else if (rand < 75) { sound_file = "Music/ReiMi"; }
+        else if (rand < 90) { sound_file = "Music/MisLa"; }
+        else { sound_file = "Music/start"; }
         
         //will create or add a custom object having ‘AudioSource’ component
         MESOUND = (AudioSource)gameObject.AddComponent("AudioSource");
         //Creates an instance of ‘AudioClip’ class
         snd = new AudioClip();
-        snd = (AudioClip)Resources.Load(wiii);
+        snd = (AudioClip)Resources.Load(sound_file);
         //If the audio needs to played repeatedly then enable this flag
         MESOUND.clip = snd; MESOUND.loop = true; MESOUND.pitch = glob.gamerunratio; MESOUND.volume = 1; MESOUND.Play();
 		
@@ -275,7 +275,7 @@ public class AllCameras : MonoBehaviour {
     public AudioClip snd;
 	
 	float life;
-	string wiii;
+	string sound_file;
 
     void PauseGame()
     {

@@ -7,7 +7,7 @@ public class sc_REI_FS : MonoBehaviour {
 	float life = 800f;
 	float R = glob.B_dir;
 	float size = 0.2f;
-	float length,value = glob.B_life;
+	float length,orb_no = glob.B_life;
 	float FIRE;
 	float H = 0.5F;
 	float W = 2;
@@ -54,11 +54,11 @@ public class sc_REI_FS : MonoBehaviour {
 
 					ammo--;
 
-					if (ammo == 50 && value == 7) {
+					if (ammo == 50 && orb_no == 7) {
 						glob.PlaySound("SFX/beam/jolt3",transform.position);
 					}
 
-					if (Mathf.Round(ammo/3f) == ammo/3f && value == 7) {
+					if (Mathf.Round(ammo/3f) == ammo/3f && orb_no == 7) {
 						glob.NeweGenericEffect(glob.FX_pink_ring,master.transform.position,1,-0.09f,0.1f,0.3f,20,1,5);
 					}
 				}
@@ -70,7 +70,7 @@ public class sc_REI_FS : MonoBehaviour {
 			FLAIR.transform.position = transform.position + new Vector3(0,0,-0.2f);
 			FLAIR.transform.localScale = transform.localScale*11;
 
-			if (master.fantasy_heavens >= value) {
+			if (master.fantasy_heavens >= orb_no) {
 				FLAIR.renderer.material.color = new Color(1,1,1,Mathf.Abs(Mathf.Sin(life*0.15f)));
 
 
@@ -78,10 +78,10 @@ public class sc_REI_FS : MonoBehaviour {
 					glob.NeweGenericEffect(glob.FX_vanish_ring,transform.position,1,-0.09f,0.1f,0.1f,20,1,5);
 					on = true;
 
-					glob.PlaySound("SFX/beam/r" + value.ToString(),transform.position);
+					glob.PlaySound("SFX/beam/r" + orb_no.ToString(),transform.position);
 
 
-					if (value == 7) {
+					if (orb_no == 7) {
 						glob.PlaySound("SFX/beam/jolt3",transform.position);
 						glob.PlaySound("SFX/beam/spell",transform.position);
 					}

@@ -3,13 +3,13 @@ using UnityEngine;
 public class sc_spin_knife : MonoBehaviour
 {
 	float rotation;
-	float d;
+	float spread;
 	
 	CharVars master = glob.owner;
 	float face = 1;
 	float angle = glob.float1;//IMMIDIATE
 	float life = 40;
-	float s = 1;
+	float scale = 1;
 	
 	// Use this for initialization
 	void Start()
@@ -20,19 +20,19 @@ public class sc_spin_knife : MonoBehaviour
 	// Update is called once per FIXED frame
 	void FixedUpdate()
 	{
-		if(d >= 0.8f)
+		if(spread >= 0.8f)
 		{
-			d = 0.8f;
+			spread = 0.8f;
 		}
 		else
 		{
-			d += 0.2f;
+			spread += 0.2f;
 		}
 		
 		transform.position = new Vector3(
-		master.transform.position.x + Mathf.Cos(rotation * 0.008f + angle) * 2 * d,
-		master.transform.position.y + Mathf.Sin(rotation * 0.008f + angle) * 0.5f * d,
-		master.transform.position.z + Mathf.Sin(rotation * 0.008f + angle) * 2 * d);
+		master.transform.position.x + Mathf.Cos(rotation * 0.008f + angle) * 2 * spread,
+		master.transform.position.y + Mathf.Sin(rotation * 0.008f + angle) * 0.5f * spread,
+		master.transform.position.z + Mathf.Sin(rotation * 0.008f + angle) * 2 * spread);
 		
 		rotation += glob.gamespeed * 22 * face;
 		
@@ -42,10 +42,10 @@ public class sc_spin_knife : MonoBehaviour
 		
 		if(life < 0)
 		{
-			s -= glob.gamespeed * 0.1f;
-			transform.localScale = new Vector3(s, s, s);
+			scale -= glob.gamespeed * 0.1f;
+			transform.localScale = new Vector3(scale, scale, scale);
 			
-			if(s <= 0)
+			if(scale <= 0)
 			{
 				Destroy(gameObject);
 			}

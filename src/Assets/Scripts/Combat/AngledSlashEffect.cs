@@ -32,8 +32,7 @@ public class AngledSlashEffect : MonoBehaviour
 	
 	void FixedUpdate ()
 	{
-		Vector3 v = new Vector3(transform.position.x + Mathf.Cos(Mathf.Deg2Rad * rotz) * speed * glob.gamespeed, transform.position.y + Mathf.Sin(Mathf.Deg2Rad * rotz * -face) * speed * glob.gamespeed,0);
-		transform.position = v;
+		transform.position = new Vector3(transform.position.x + Mathf.Cos(Mathf.Deg2Rad * rotz) * speed * glob.gamespeed, transform.position.y + Mathf.Sin(Mathf.Deg2Rad * rotz * -face) * speed * glob.gamespeed,0);
 		
 		renderer.material.color = new Color(100f,100f,100f,alpha);
 		transform.localScale = new Vector3(scale * 0.6f, scale * 0.5f * 0.6f,0);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class sc_newsound : MonoBehaviour
 {
-    private string wiii = glob.sound_file;
+    private string sound_file = glob.sound_file;
     public AudioSource MESOUND;
     public AudioClip snd;
     private float life;
@@ -11,7 +11,7 @@ public class sc_newsound : MonoBehaviour
     {
         MESOUND = (AudioSource)gameObject.AddComponent("AudioSource");	//		Set up the audio source
         snd = new AudioClip(); 									//		Set up the sound source
-        snd = (AudioClip)Resources.Load(wiii);
+        snd = (AudioClip)Resources.Load(sound_file);
         MESOUND.clip = snd;
         MESOUND.Play();
         MESOUND.maxDistance = 150;
