@@ -45,12 +45,12 @@ public partial class CharacterBehavoir : MonoBehaviour {
             bullettype = 4;
             for ( int i=11729; i<11775; i+=3 ) {
                 if (glob.CheckOneFrame(VARS.frame,i,FRAME_SPEED_ABSOLUTE,animation_condition)) {
-                    float TEMP_ANGLE = -i*2*VARS.face;
-                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*Mathf.Deg2Rad),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
-                    TEMP_ANGLE = -i*2*VARS.face+120f;
-                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*Mathf.Deg2Rad),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
-                    TEMP_ANGLE = -i*2*VARS.face+240f;
-                    glob.NewBullet(transform.position.x+Mathf.Cos((TEMP_ANGLE+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((TEMP_ANGLE+90f)*Mathf.Deg2Rad),0.2f,90f+TEMP_ANGLE,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                    float knife_angle = -i*2*VARS.face;
+                    glob.NewBullet(transform.position.x+Mathf.Cos((knife_angle+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((knife_angle+90f)*Mathf.Deg2Rad),0.2f,90f+knife_angle,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                    knife_angle = -i*2*VARS.face+120f;
+                    glob.NewBullet(transform.position.x+Mathf.Cos((knife_angle+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((knife_angle+90f)*Mathf.Deg2Rad),0.2f,90f+knife_angle,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                    knife_angle = -i*2*VARS.face+240f;
+                    glob.NewBullet(transform.position.x+Mathf.Cos((knife_angle+90f)*Mathf.Deg2Rad),transform.position.y+0.3f+Mathf.Sin((knife_angle+90f)*Mathf.Deg2Rad),0.2f,90f+knife_angle,VARS.face,"Models/bullets/killing_doll_model",VARS,150f,5,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
                 }
             }
         }
@@ -79,25 +79,25 @@ public partial class CharacterBehavoir : MonoBehaviour {
         if (glob.CheckOneFrame(VARS.frame,12826,FRAME_SPEED_ABSOLUTE,animation_condition)) {
             glob.PlaySound("sfx/fingersnap",transform.position);
             bullettype = 0;
-            Vector3 VECTOR3 = new Vector3(VARS.grabpartner.transform.position.x,VARS.grabpartner.transform.position.y,VARS.grabpartner.transform.position.z);
+            Vector3 target = VARS.grabpartner.transform.position;
             for( int i=0; i<360; i+=18 ) {
-                glob.NewBullet(VECTOR3.x+Mathf.Cos(i*Mathf.Deg2Rad)*1.5f,VECTOR3.y+Mathf.Sin(i*Mathf.Deg2Rad)*1.5f,0.25f,i+180,VARS.face,"Models/bullets/knife5",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(target.x+Mathf.Cos(i*Mathf.Deg2Rad)*1.5f,target.y+Mathf.Sin(i*Mathf.Deg2Rad)*1.5f,0.25f,i+180,VARS.face,"Models/bullets/knife5",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
             }
         }
         if (glob.CheckOneFrame(VARS.frame,12830,FRAME_SPEED_ABSOLUTE,animation_condition)) {
             bullettype = 0;
-            Vector3 VECTOR3 = new Vector3(VARS.grabpartner.transform.position.x,VARS.grabpartner.transform.position.y,VARS.grabpartner.transform.position.z);
+            Vector3 target = VARS.grabpartner.transform.position;
             for( int i=0; i<360; i+=18 ) {
                 VARS.painset++;
-                glob.NewBullet(VECTOR3.x+Mathf.Cos((i+15)*Mathf.Deg2Rad)*2.3f,VECTOR3.y+Mathf.Sin((i+15)*Mathf.Deg2Rad)*2.3f,0.25f,i+180+15,VARS.face,"Models/bullets/knife2",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(target.x+Mathf.Cos((i+15)*Mathf.Deg2Rad)*2.3f,target.y+Mathf.Sin((i+15)*Mathf.Deg2Rad)*2.3f,0.25f,i+180+15,VARS.face,"Models/bullets/knife2",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
             }
         }
         if (glob.CheckOneFrame(VARS.frame,12833,FRAME_SPEED_ABSOLUTE,animation_condition)) {
             bullettype = 0;
-            Vector3 VECTOR3 = new Vector3(VARS.grabpartner.transform.position.x,VARS.grabpartner.transform.position.y,VARS.grabpartner.transform.position.z);
+            Vector3 target = VARS.grabpartner.transform.position;
             for( int i=0; i<360; i+=18 ) {
                 VARS.painset++;
-                glob.NewBullet(VECTOR3.x+Mathf.Cos((i+25)*Mathf.Deg2Rad)*3f,VECTOR3.y+Mathf.Sin((i+25)*Mathf.Deg2Rad)*3f,0.25f,i+180+15,VARS.face,"Models/bullets/knifem4",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
+                glob.NewBullet(target.x+Mathf.Cos((i+25)*Mathf.Deg2Rad)*3f,target.y+Mathf.Sin((i+25)*Mathf.Deg2Rad)*3f,0.25f,i+180+15,VARS.face,"Models/bullets/knifem4",VARS,100f,-1,bullettype,0.5f,speed0,OUTSIDE_XSPEED);
             }
         }
         if (glob.CheckOneFrame(VARS.frame,12840,FRAME_SPEED_ABSOLUTE,animation_condition)) {
