@@ -127,9 +127,16 @@ public class SpecialsTests
 		glob.NewBullet(1, 4, 0.2f, 180, -1, "Models/bullets/knife2", Sakuya, 100, 0, 0, 0.5f, 0, 0);
 		GameRun.Run(8);
 		Assert.Equal(0, GameRun.Count("ob_knife2"));	// met in the middle
+		for (int i = 0; i < 19; i++)
+		{
+			Sakuya.storm_offenders[i] = 100 + i;	// a full list of fresh waves, slot 5 the oldest
+			Sakuya.storm_offenders_time[i] = i == 5 ? 120 : 140;
+		}
+		Sakuya.storm_offenders_number = 19;
 		glob.NewBullet(2, 0.4f, 0.3f, 0, 1, "Models/bullets/knife2", Reimu, 100, 0, 0, 0.5f, 0, 0);
 		GameRun.Run(12);
 		Assert.Equal(3f, Sakuya.damage_total);
+		Assert.Equal(new[] { 100f, Reimu.painset }, new[] { Sakuya.storm_offenders[0], Sakuya.storm_offenders[5] });	// the oldest made room
 		glob.NewBullet(-8, 4, 0.3f, 0, 1, "Models/bullets/knife2", Reimu, 10, 0, 0, 0.5f, 0, 0);
 		GameRun.Run(3);
 		Assert.Equal(1, GameRun.Count("ob_knife2"));
@@ -175,7 +182,8 @@ public class SpecialsTests
 	[Fact]
 	public void ReimusFinalSmashOrbitsThenFiresOnceItsSealsAreFull()
 	{
-		GameRun.Battle();
+		GameRun.Load(2, spawns: 3);
+		GameRun.Run(40);
 		GameRun.Run(5, "L1k");
 		GameRun.Run(1, "L1k", "B1k");
 		Assert.False(Reimu.has_final_smash);
@@ -190,6 +198,15 @@ public class SpecialsTests
 		Assert.True(Sakuya.damage_total > 0);
 		GameRun.Run(400);
 		Assert.Equal(0, GameRun.Count("ob_REI_FINALSMASH"));
+		CharVars third = GameRun.Player(3);
+		third.transform.position = Sakuya.transform.position;
+		GameRun.Run(1);
+		float before = Sakuya.damage_total + third.damage_total;
+		glob.owner = Reimu;	// a shot as sc_REI_FS fires it, on the two of them
+		glob.B_dir = 0;
+		Object.Instantiate(glob.FX_REI_PH, new Vector3(Sakuya.bullet_hb_x - Sakuya.bullet_hb_r - 1.75f, Sakuya.bullet_hb_y, 0), Quaternion.identity);
+		GameRun.Run(2);	// it flies right, into both
+		Assert.Equal(before + 1, Sakuya.damage_total + third.damage_total);	// one shot, one hit
 		Assert.Empty(EngineHost.Errors);
 	}
 }

@@ -61,6 +61,7 @@ public class sc_reiPH : MonoBehaviour
 						p.face = - this.face;
 						p.frame = AllCameras.frame_damage_start[1];
 						Object.Destroy(gameObject);
+						break;
 					}
 				}
 			}

@@ -940,7 +940,7 @@ public class sc_bullet : MonoBehaviour
 		{
 			//list full, overwrite the entry with the least time left
 			int slot = 0;
-			float least = 100;
+			float least = 999999f;
 			
 			for(int i = 0; i < w.storm_offenders_number; i ++)
 			{
