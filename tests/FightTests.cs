@@ -133,6 +133,19 @@ public class FightTests
 		Assert.Equal(7950f, P2.frame);	// pain frames
 		Assert.True(P2.jitter < 0);	// stunned
 		Assert.Equal(1, GameRun.Count("FX_flash2"));
+		Close();	// a crouching Sakuya cancels the jab, in shards
+		GameRun.Run(10, "Down2k");
+		GameRun.Run(1, "Down2k", "A1k");
+		ShardsAllRound("Down2k");
+	}
+
+	// holding a key until shards burst from P2: they start around her, on both sides
+	static void ShardsAllRound(string held)
+	{
+		for (int i = 0; i < 20 && GameRun.Count("FX_shard") == 0; i++) GameRun.Run(1, held);
+		float[] z = EngineHost.Live().Where(g => g.name == "FX_shard").Select(g => g.transform.position.z - P2.transform.position.z).ToArray();
+		Assert.Contains(z, d => d > 0);
+		Assert.Contains(z, d => d < 0);
 	}
 
 	static float FSmashDamage(int chargeFrames)
@@ -204,6 +217,11 @@ public class FightTests
 		}
 		Assert.True(P2.graceperiod > 0);	// shield broke
 		Assert.InRange(P2.frame, 3918, 3920);
+		Close();	// Reimu's palm-thrust smash breaks through the shield
+		GameRun.Run(5, "L2k");
+		GameRun.Run(1, "L2k", "A1k", "Right1k");
+		GameRun.Run(12, "L2k", "A1k");
+		ShardsAllRound("L2k");
 	}
 
 	[Fact]
@@ -258,8 +276,9 @@ public class FightTests
 		GameRun.Run(2);
 		Assert.InRange(P2.frame, 13600, 13698);
 		Assert.Equal(18f, P2.transform.position.y, 1);	// the death star
-		GameRun.Run(130);
+		for (int i = 0; i < 130 && P2.stock == 3; i++) GameRun.Run(1);
 		Assert.Equal(2, P2.stock);
+		Assert.Equal(P2.transform.position.z - 0.25f, GameObject.Find("FX_star").transform.position.z, 2);	// just in front of her
 		P1.stock = 1;
 		P1.transform.position = new Vector3(0, -20, 0);
 		GameRun.Run(2);

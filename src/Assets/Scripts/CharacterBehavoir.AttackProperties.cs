@@ -146,7 +146,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 		Vector3 bullet_hb = new Vector3(base_bone.transform.position.x, base_bone.transform.position.y, (transform.position.z - 0.25f)); //offsets a little forward from the character so you don't within detect yourself.
 		VARS.bullet_hb_x = bullet_hb.x;
 		VARS.bullet_hb_y = bullet_hb.y;
-		VARS.bullet_hb_z = base_bone.transform.position.z;
+		VARS.bullet_hb_z = bullet_hb.z;
 
 		if (glob.draw_hitboxes){
 			GameObject thedraw = Instantiate(glob.OBTESTBALL, bullet_hb, Quaternion.identity) as GameObject;

@@ -207,7 +207,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 					
 						if(VARS.breaker && ANI > 70 && ANI < 79){ //breaker attacks BLOCK VFX
 							for(int i2 = 0; i2 < 360; i2 += 9)
-								glob.MakeDust(glob.FX_shard, w.transform.position + new Vector3(Random.Range(-1,1) * 0.5f,Random.Range(-1,1) * 0.5f,Random.Range(-1,1) * 0.5f), 1f, 0f, 0.4f, -0.02f, 999f, VARS.face, i2, Random.Range(0,360), Random.Range(0,360), Random.Range(-5,5), 0.2f);
+								glob.MakeDust(glob.FX_shard, w.transform.position + new Vector3(Random.Range(-1f,1f) * 0.5f,Random.Range(-1f,1f) * 0.5f,Random.Range(-1f,1f) * 0.5f), 1f, 0f, 0.4f, -0.02f, 999f, VARS.face, i2, Random.Range(0,360), Random.Range(0,360), Random.Range(-5,5), 0.2f);
 							
 							glob.NeweGenericEffect(glob.FX_flash3, w.transform.position, 1f, -0.03f, 1, -0.1f, 10, 1, 20f);
 							glob.NeweGenericEffect(glob.FX_flash4, w.transform.position, 1f, -0.03f, 0f, 0.4f, 20, 1, 20f);
@@ -331,7 +331,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 									w.frame = AllCameras.frame_damage_start[2];
 							}else if(w.CROUCH_CANCLE && w.damage_total < 65 && VARS.attack_priority < 5) { //crouch cancle
 								for(int i2 = 0; i2 < 360; i2 += 36)
-									glob.MakeDust(glob.FX_shard, w.transform.position + new Vector3(Random.Range(-1,1) * 0.5f,Random.Range(-1,1) * 0.5f,Random.Range(-1,1) * 0.5f), 1f, 0f, 0.4f, -0.02f, 999f, VARS.face, i2, Random.Range(0,360), Random.Range(0,360), Random.Range(-5,5), 0.2f);
+									glob.MakeDust(glob.FX_shard, w.transform.position + new Vector3(Random.Range(-1f,1f) * 0.5f,Random.Range(-1f,1f) * 0.5f,Random.Range(-1f,1f) * 0.5f), 1f, 0f, 0.4f, -0.02f, 999f, VARS.face, i2, Random.Range(0,360), Random.Range(0,360), Random.Range(-5,5), 0.2f);
 								
 								
 								if(w.xspeedbump > 0)
