@@ -45,6 +45,6 @@ public class BotTests
 			if (now != chasing) changes++;
 			chasing = now;
 		}
-		Assert.InRange(changes, 2, 60);	// chasing or waiting holds between its rethinks, not a coin toss a frame
+		Assert.InRange(changes, 2, 5);	// chasing or waiting holds 100 to 190 frames between its rethinks, not a coin toss a frame
 	}
 }

@@ -91,6 +91,9 @@ public class StartTests
 		Assert.Equal("Models/Characters/Reimu/MikoTextures/Red1", p1.MyMod.transform.Find("skirt").renderer.material.mainTexture.name);
 		Assert.Equal("Models/Characters/Sakuya/MaidTextures/green1", p2.MyMod.transform.Find("fixedsaku:apron").renderer.material.mainTexture.name);
 		Assert.InRange(p1.transform.position.y, -0.2f, 0.1f);	// standing on the stage
+		GameRun.Run(1, "DownD1");	// Reimu's third taunt: eyes closed, thumbs up
+		GameRun.Run(20);
+		Assert.Equal(new[] { 6, 21 }, new[] { p1.model_head, p1.model_lhand });
 	}
 
 	[Fact]

@@ -221,77 +221,77 @@ public partial class CharacterBehavoir : MonoBehaviour
                     }
                 }
             }
-            for (var j = 0; j <= 19; j++)
+            Chol[2] = 0;
+
+            if (nextTarget.y > transform.position.y + 1)
             {
-                Chol[2] = 0;
+                Chol[3] = 1;
+            }
+            else
+            {
+                Chol[3] = 0;
+            }
+            rand = Random.Range(0, 100);
+            if (rand > 95)
+            {
+                Chol[3] = 0;
+                Chol[16] = 0;
+            }
+            if (rand > 88)
+            {
+                Chol[3] = 1;
+            }
 
-                if (nextTarget.y > transform.position.y + 1)
-                {
-                    Chol[3] = 1;
-                }
-                else
-                {
-                    Chol[3] = 0;
-                }
-                rand = Random.Range(0, 100);
-                if (rand > 95)
-                {
-                    Chol[3] = 0;
-                    Chol[16] = 0;
-                }
-                if (rand > 88)
-                {
-                    Chol[3] = 1;
-                }
+            rand = Random.Range(0, 100);
+            if (rand > 95)
+            {
+                Chol[2] = 1;
+            }
 
-                rand = Random.Range(0, 100);
-                if (rand > 95)
-                {
-                    Chol[2] = 1;
-                }
+            if (Random.Range(0, 100) > 95)
+            {
+                Chol[4] = 1;
+            }
+            else
+            {
+                Chol[4] = 0;
+            }
 
-                if (Random.Range(0, 100) > 95)
+            if (glob.PointDistance(nextTarget.x, nextTarget.y, transform.position.x, transform.position.y) < 1.5)
+            {
+                if (airborn == 0)
                 {
-                    Chol[4] = 1;
-                }
-                else
-                {
-                    Chol[4] = 0;
-                }
-
-                if (glob.PointDistance(nextTarget.x, nextTarget.y, transform.position.x, transform.position.y) < 1.5)
-                {
-                    if (airborn == 0)
+                    if (Random.Range(0, 100) > 80)
                     {
-                        if (Random.Range(0, 100) > 80)
-                        {
-                            Chol[5] = 1;
-                        }
-                        else
-                        {
-                            Chol[5] = 0;
-                        }
+                        Chol[5] = 1;
                     }
                     else
                     {
-                        if (Random.Range(0, 100) > 95)
-                        {
-                            Chol[5] = 1;
-                        }
-                        else
-                        {
-                            Chol[5] = 0;
-                        }
-                    }
-                    if (Chol[5] == 0)
-                    {
-                        Chol[1] = 1;
+                        Chol[5] = 0;
                     }
                 }
                 else
                 {
-                    Chol[1] = 0;
+                    if (Random.Range(0, 100) > 95)
+                    {
+                        Chol[5] = 1;
+                    }
+                    else
+                    {
+                        Chol[5] = 0;
+                    }
                 }
+                if (Chol[5] == 0)
+                {
+                    Chol[1] = 1;
+                }
+            }
+            else
+            {
+                Chol[1] = 0;
+            }
+            for (var j = 0; j <= 19; j++)
+            {
                 if (j < 12)
                 {
                     Cpre[j] = 0;
@@ -309,7 +309,7 @@ public partial class CharacterBehavoir : MonoBehaviour
                     }
                     Cold[j] = Chol[j];
                 }
-                else
+                else if (j == 12)
                 {
                     bot_mind_time += glob.gamespeed;
                     if (bot_mind_time > bot_mind_time_max)
@@ -389,9 +389,11 @@ public partial class CharacterBehavoir : MonoBehaviour
                         if (rand > 84)
                         {
                             Chol[18] = 1;
+                            Chol[19] = 0;
                         }
                         if (rand > 92)
                         {
+                            Chol[18] = 0;
                             Chol[19] = 1;
                         }
                     }
@@ -706,7 +708,7 @@ public partial class CharacterBehavoir : MonoBehaviour
         {
             if (glob.about(frame, 11100, 11170) || glob.about(frame, 11200, 11270) || glob.about(frame, 11300, 11370) ||
                 glob.about(frame, 11400, 11470
-                ) || glob.about(frame, 11500, 11170) || glob.about(frame, 11600, 11170) ||
+                ) || glob.about(frame, 11500, 11570) || glob.about(frame, 11600, 11670) ||
                 glob.about(frame, 11700, 11170))
             {
                 VARS.model_head = 6; // closed eye
@@ -744,8 +746,8 @@ public partial class CharacterBehavoir : MonoBehaviour
                 ) || glob.about(frame, 10824, 10866) || glob.about(frame, 10912, 10936) || glob.about(frame, 11012, 11036) ||
                 glob.about(frame, 11100, 11170) ||
                 glob.about(frame, 11200, 11270) || glob.about(frame, 11300, 11370) || glob.about(frame, 11400, 11470) ||
-                glob.about(frame, 11500, 11170
-                ) || glob.about(frame, 11600, 11170) || glob.about(frame, 11700, 11170))
+                glob.about(frame, 11500, 11570
+                ) || glob.about(frame, 11600, 11670) || glob.about(frame, 11700, 11770))
             {
                 VARS.model_lhand = 21; // thumbs up
             }
