@@ -126,10 +126,17 @@ public class FightTests
 	public void JabHitsKnocksBackAndStuns()
 	{
 		Close();
+		for (int i = 0; i < 19; i++)
+		{
+			P2.storm_offenders[i] = 100 + i;	// a full list of fresh waves, slot 5 the oldest
+			P2.storm_offenders_time[i] = i == 5 ? 120 : 140;
+		}
+		P2.storm_offenders_number = 19;
 		GameRun.Run(1, "A1k");
 		GameRun.Run(5);
 		Assert.Equal(61, Ani(P1));	// jab
 		Assert.Equal(1f, P2.damage_total);
+		Assert.Equal(new[] { 100f, P1.painset }, new[] { P2.storm_offenders[0], P2.storm_offenders[5] });	// the oldest made room
 		Assert.Equal(7950f, P2.frame);	// pain frames
 		Assert.True(P2.jitter < 0);	// stunned
 		Assert.Equal(1, GameRun.Count("FX_flash2"));

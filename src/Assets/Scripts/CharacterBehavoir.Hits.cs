@@ -190,7 +190,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 						}else{
 							
 							int lowest_time = 0;
-							float lowest_timer = 100;
+							float lowest_timer = 999999f;
 							
 							for(int s = 0; s < w.storm_offenders_number; s++){
 								if(w.storm_offenders_time[s] < lowest_timer){
@@ -255,7 +255,7 @@ public partial class CharacterBehavoir : MonoBehaviour {
 						}else{
 							
 							int lowest_time = 0;
-							float lowest_timer = 100;
+							float lowest_timer = 999999f;
 							
 							for(int s = 0; s < w.storm_offenders_number; s++){
 								if(w.storm_offenders_time[s] < lowest_timer){
