@@ -126,12 +126,7 @@ public class FightTests
 	public void JabHitsKnocksBackAndStuns()
 	{
 		Close();
-		for (int i = 0; i < 19; i++)
-		{
-			P2.storm_offenders[i] = 100 + i;	// a full list of fresh waves, slot 5 the oldest
-			P2.storm_offenders_time[i] = i == 5 ? 120 : 140;
-		}
-		P2.storm_offenders_number = 19;
+		GameRun.FullOfFreshWaves(P2);
 		GameRun.Run(1, "A1k");
 		GameRun.Run(5);
 		Assert.Equal(61, Ani(P1));	// jab

@@ -49,6 +49,17 @@ static class GameRun
 		return null;
 	}
 
+	// a full list of waves that already struck, all fresh, slot 5 the oldest
+	public static void FullOfFreshWaves(CharVars w)
+	{
+		for (int i = 0; i < 19; i++)
+		{
+			w.storm_offenders[i] = 100 + i;
+			w.storm_offenders_time[i] = i == 5 ? 120 : 140;
+		}
+		w.storm_offenders_number = 19;
+	}
+
 	public static int Count(string name)
 	{
 		int n = 0;

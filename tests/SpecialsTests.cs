@@ -127,12 +127,7 @@ public class SpecialsTests
 		glob.NewBullet(1, 4, 0.2f, 180, -1, "Models/bullets/knife2", Sakuya, 100, 0, 0, 0.5f, 0, 0);
 		GameRun.Run(8);
 		Assert.Equal(0, GameRun.Count("ob_knife2"));	// met in the middle
-		for (int i = 0; i < 19; i++)
-		{
-			Sakuya.storm_offenders[i] = 100 + i;	// a full list of fresh waves, slot 5 the oldest
-			Sakuya.storm_offenders_time[i] = i == 5 ? 120 : 140;
-		}
-		Sakuya.storm_offenders_number = 19;
+		GameRun.FullOfFreshWaves(Sakuya);
 		glob.NewBullet(2, 0.4f, 0.3f, 0, 1, "Models/bullets/knife2", Reimu, 100, 0, 0, 0.5f, 0, 0);
 		GameRun.Run(12);
 		Assert.Equal(3f, Sakuya.damage_total);
